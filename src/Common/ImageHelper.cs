@@ -1,0 +1,446 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Ixrilia.Windows.Controls;
+
+namespace Ixrilia.Imaging.Common
+{
+    /// <summary>
+    /// Static helpers for image metadata, thumbnails, orientation and fitting images into display
+    /// bounds.
+    /// </summary>
+    class ImageHelper
+    {
+        static Image _dummyPropertyImage;
+        static Image PropertyImage
+        {
+            get
+            {
+                // The dummy image is loaded on first use and then kept for the life of the
+                // process.
+                if( _dummyPropertyImage == null ) _dummyPropertyImage = LoadPropertyImage();
+                return _dummyPropertyImage;
+            }
+        }
+        
+        /// <summary>
+        /// Load property pack image.
+        /// </summary>
+        /// <remarks>
+        /// This image is including various property items which are in exif id 
+        /// </remarks>
+        /// <returns></returns>
+        static Image LoadPropertyImage()
+        {
+            Assembly assem = Assembly.GetExecutingAssembly();
+            using (Stream strm = assem.GetManifestResourceStream("Ixrilia.Imaging.Images.DummyPropertyItem.JPG"))
+            {
+                using (Image prop = Image.FromStream(strm))
+                {
+                    // A 1x1 bitmap with one cleared property item serves as a template for new
+                    // PropertyItem objects, which cannot be created directly.
+                    Image clonedImage = new Bitmap(1, 1);
+                    // The embedded resource must carry at least one property item, or this index
+                    // throws.
+                    PropertyItem temp = prop.PropertyItems[0];
+                    temp.Id = 0;
+                    temp.Type = 0;
+                    temp.Len = 0;
+                    temp.Value = new byte[0];
+                    clonedImage.SetPropertyItem(temp);
+                    return clonedImage;
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Create new empty PropertyItem
+        /// </summary>
+        /// <returns>New PropertyItem which has empty value </returns>
+        public static PropertyItem CreatePropertyItem()
+        {
+            // PropertyItems gives a fresh array on each read, so callers can change the returned
+            // item without touching the template.
+            return PropertyImage.PropertyItems[0];
+        }
+
+        /// <summary>
+        /// Create new PropertyItem with the specified exifID
+        /// </summary>
+        /// <param name="exif">exif type for metadata</param>
+        /// <returns>New PropertyItem which has specified type and empty value </returns>
+        public static PropertyItem CreatePropertyItem(StdExif exif)
+        {
+            PropertyItem prop = PropertyImage.PropertyItems[0];
+            prop.Id = (int)exif;
+            return prop;
+        }
+        /// <summary>
+        /// Find Metadata type by EXIF id
+        /// </summary>
+        /// <param name="exif">EXIF id whose metadata type is needed</param>
+        /// <returns>metadata type by EXIF id</returns>
+        /// <example>
+        /// Find the metadata type which belongs to ImageDescription exid id.
+        /// This code returns 2 which is metadata type for ImageDescription
+        /// <sample>
+        ///     short metadataType = ImageHelper.GetMetadataTypeofExifId(StdExif.ImageDescription);
+        /// </sample>
+        /// </example>
+        public static short GetMetadataTypeByExifId(StdExif exif)
+        {
+            // UserComments uses type 7 (undefined bytes); every other field is treated as type 2
+            // (ASCII).
+            if (exif == StdExif.UserComments)
+                return 7;
+            else
+                return 2;
+        }
+
+        /// <summary>
+        /// Load thumbnail from adapted image
+        /// </summary>
+        /// <param name="img">Image source</param>
+        /// <param name="maxDimension">Maximum dimension of width or height</param>
+        /// <returns>Thumbnail   image</returns>
+        public static Image GetThumbnail(Image img, int maxDimension)
+        {
+            // Property tag that holds embedded thumbnail bytes.
+            const int thumbnailID = 0x501B;
+
+            if (img == null)
+                return null;
+
+            bool contain = false;
+            for (int i = 0; i < img.PropertyIdList.Length; i++ )
+            {
+                if( img.PropertyIdList[i] == thumbnailID )
+                {
+                    contain = true;
+                    break;
+                }
+            }
+
+
+            // Without an embedded thumbnail, one is scaled from the full image.
+            if (contain == false) // standard jpeg image
+            {
+                float LSRatio;
+                int thumbnlWidth = 0, thumbnlHeight = 0;
+                float scalableRatio = 0;
+                ImageOrientation orientation = GetImageOrientation(img, out LSRatio);
+                int largerDimension = img.Width >= img.Height ? img.Width : img.Height;
+
+                if (maxDimension > largerDimension)
+                {
+                    // Thumbnails are never made larger than the source image.
+                    maxDimension = largerDimension;
+                }
+
+                if (orientation == ImageOrientation.Landscape)
+                {
+                    scalableRatio = (float)maxDimension / img.Width;
+
+                    thumbnlWidth = (int)(img.Width * scalableRatio);
+                    // The other side is derived from the aspect ratio, e.g. 4000x3000 with max 200
+                    // gives 200x150.
+                    thumbnlHeight = (int)(thumbnlWidth / LSRatio);
+                }
+                else
+                {
+                    scalableRatio = (float)maxDimension / img.Height;
+
+                    thumbnlHeight = (int)(img.Height * scalableRatio);
+                    // For portrait and square images the width comes from the height, e.g.
+                    // 3000x4000 with max 200 gives 150x200.
+                    thumbnlWidth = (int)(thumbnlHeight / LSRatio);
+                }
+
+                return img.GetThumbnailImage(thumbnlWidth, thumbnlHeight, new Image.GetThumbnailImageAbort(ThumbnailCallback), new System.IntPtr());
+            }
+            else
+            {
+                PropertyItem pi = img.GetPropertyItem(thumbnailID);
+                byte[] thumbnailData = pi.Value;
+
+                // The stream is left open, because the GDI+ image read from it needs the stream
+                // for its whole lifetime.
+                MemoryStream ms = new MemoryStream(thumbnailData.Length);
+                ms.Write(thumbnailData, 0, thumbnailData.Length);
+                return Image.FromStream(ms);
+            }
+        }
+
+        static bool ThumbnailCallback()
+        {
+            return false;
+        }
+
+
+        /// <summary>
+        /// Find encoder for the specified image format
+        /// </summary>
+        /// <param name="format">Image format</param>
+        /// <param name="imagePath">Image path whose extension is used when the format is not found</param>
+        /// <returns>Image codec info for the spcified format</returns>
+        public static ImageCodecInfo GetEncoder(ImageFormat format, string imagePath)
+        {
+
+            // Decoders are searched here; the extension check is used when no format GUID matches.
+            ImageCodecInfo[] codecs = ImageCodecInfo.GetImageDecoders();
+
+            foreach (ImageCodecInfo codec in codecs)
+            {
+                if (codec.FormatID == format.Guid)
+                {
+                    return codec;
+                }
+            }
+
+            // The extension is upper-cased to match the codec's FilenameExtension list, such as
+            // "*.JPG;*.JPEG".
+            string ext = Path.GetExtension(imagePath).ToUpper();
+            foreach (ImageCodecInfo codec in codecs)
+            {
+                if (codec.FilenameExtension.Contains(ext))
+                {
+                    return codec;
+                }
+            }
+
+            return null;
+        }
+
+
+
+
+        /// <summary>
+        /// Fit image to picture box bound, and showing all of area on the screen.
+        /// </summary>
+        /// <param name="image">Target image</param>
+        /// <param name="box">Target picture box</param>
+        public static void FitImageToPictureBoxWithAspectRatio(Image image, PictureBox box)
+        {
+            
+            Rectangle defaultRect = box.Bounds;
+
+            double imageRatio = (double)image.Width / (double)image.Height;
+            
+            Rectangle bestFitRect = box.Bounds;
+            if (image.Width < bestFitRect.Width && image.Height < image.Height)
+            {
+                bestFitRect.Size = image.Size;
+            }
+            else
+            {
+                // Capping at 1 keeps small images at their own size; large ones shrink to the
+                // tighter of the two box ratios.
+                double resizeRatio =
+                    Math.Min(1d, Math.Min(((double)bestFitRect.Width / (double)image.Width), ((double)bestFitRect.Height / (double)image.Height)));
+
+                bestFitRect.Width = System.Convert.ToInt32(image.Width * resizeRatio);
+                bestFitRect.Height = System.Convert.ToInt32(image.Height * resizeRatio);
+            }
+
+            // The box is centered on its old center, since the new bounds are smaller or the same
+            // size.
+            bestFitRect.X = box.Left + (box.Width - bestFitRect.Width) / 2;
+            bestFitRect.Y = box.Top + (box.Height - bestFitRect.Height) / 2;
+
+            box.Bounds = bestFitRect;
+
+            if (box.Image != null)
+            {
+                // The old image is disposed before a clone is assigned, so the box owns its image
+                // and the caller keeps the original.
+                box.Image.Dispose();
+            }
+
+            box.Image = (Image)image.Clone();
+        }
+
+
+        /// <summary>
+        /// Calculate best fit bounds with aspect ratio for image
+        /// </summary>
+        /// <param name="image">Target image</param>
+        /// <param name="clientBound">Bound within client</param>
+        /// <returns>Calculated bound</returns>
+        public static Rectangle GetBestFitImageBoundsWithAspectRatio(Image image, Rectangle clientBound)
+        {
+            Rectangle bestFitRect = clientBound;
+
+            float lstoPRatio = 0;
+
+            if (image.Width < bestFitRect.Width && image.Height < image.Height)
+            {
+                bestFitRect.Size = image.Size;
+            }
+            else
+            {
+                ImageOrientation orientation = GetImageOrientation(image, out lstoPRatio);
+
+                if (orientation == ImageOrientation.Landscape)
+                {
+                    // If the image is narrower in ratio than the client area, height is the limit
+                    // and the width is derived from it.
+                    if ((double)image.Width / (double)image.Height < (double)bestFitRect.Width / (double)bestFitRect.Height)
+                    {
+                        bestFitRect.Width = System.Convert.ToInt32(bestFitRect.Height * lstoPRatio);
+                    }
+
+                    bestFitRect.Height = System.Convert.ToInt32(bestFitRect.Width / lstoPRatio);
+                }
+                else
+                {
+                    if ((double)image.Height / (double)image.Width < (double)bestFitRect.Height / (double)bestFitRect.Width)
+                    {
+                        bestFitRect.Height = System.Convert.ToInt32(bestFitRect.Width / lstoPRatio);
+                    }
+
+                    bestFitRect.Width = System.Convert.ToInt32(bestFitRect.Height / lstoPRatio);
+                }
+            }
+
+            // The returned rectangle is centered relative to clientBound's own origin, not its
+            // location.
+            bestFitRect.X = (clientBound.Width - bestFitRect.Width) / 2;
+            bestFitRect.Y = (clientBound.Height - bestFitRect.Height) / 2;
+
+            return bestFitRect;
+        }
+
+        /// <summary>
+        /// Fit image thumbnail to target
+        /// </summary>
+        /// <param name="cimage">Image whose thumbnail is drawn</param>
+        /// <param name="imageText">Text drawn below the thumbnail</param>
+        /// <param name="font">Font of the text</param>
+        /// <param name="gr">graphics</param>
+        /// <param name="bounds">client size</param>
+        /// <returns>True for success</returns>
+        public static bool FitImageThumbnailToBoundWithAspectRatio(IxriliaImage cimage, string imageText, Font font, Graphics gr, Rectangle bounds)
+        {
+            Rectangle baseRect = bounds;
+            Rectangle thumbnailRect = bounds;
+            Rectangle dropShadowRect = bounds;
+            Rectangle textDropedShadow = bounds;
+
+            SizeF textSize = gr.MeasureString(imageText, font);
+
+            Image thumb = cimage.Thumbnail;
+
+            // A 15-pixel margin on each side, plus room for one line of text and a 2-pixel gap, is
+            // taken off the thumbnail area.
+            thumbnailRect.Inflate(-15, -15);
+            thumbnailRect.Height -= ((int)textSize.Height + 2);
+
+            if (thumb.Width < thumbnailRect.Width && thumb.Height < thumbnailRect.Height)
+            {
+                thumbnailRect.Size = thumb.Size;
+            }
+            else
+            {
+                double resizeRatio =
+                    Math.Min(1d, Math.Min(((double)thumbnailRect.Width / (double)thumb.Width), 
+                    ((double)thumbnailRect.Height / (double)thumb.Height)));
+
+                thumbnailRect.Width = System.Convert.ToInt32(thumb.Width * resizeRatio);
+                thumbnailRect.Height = System.Convert.ToInt32(thumb.Height * resizeRatio);
+            }
+
+            thumbnailRect.X = baseRect.Left + (baseRect.Width - thumbnailRect.Width) / 2;
+            thumbnailRect.Y = baseRect.Top + (baseRect.Height - thumbnailRect.Height) / 2;
+
+            // The white frame extends 8 pixels around the thumbnail, and a black copy shifted by 2
+            // pixels gives its shadow.
+            dropShadowRect = thumbnailRect;
+            dropShadowRect.Inflate(8, 8);
+
+            textDropedShadow = dropShadowRect;
+            textDropedShadow.Offset(2, 2);
+
+            gr.FillRectangle(Brushes.Black, textDropedShadow);
+            gr.FillRectangle(Brushes.White, dropShadowRect);
+            gr.DrawRectangle(Pens.DarkGray, dropShadowRect);
+
+            gr.DrawImage(thumb, thumbnailRect);
+
+            Rectangle textRect = new Rectangle();
+            textRect.Width = baseRect.Width;
+            textRect.Height = baseRect.Height;
+            // The text is centered when it fits, and left-aligned at the cell edge otherwise.
+            textRect.Location = new Point((int)(baseRect.Width > textSize.Width ? baseRect.Location.X + ((baseRect.Width - textSize.Width) / 2) : baseRect.Location.X),
+                dropShadowRect.Location.Y + dropShadowRect.Height + 2);
+
+            gr.DrawString(imageText, font, Brushes.Gray, textRect);
+
+            return true;
+        }
+
+
+        /// <summary>
+        /// Get image orientation and lanscape to portrait ratio
+        /// </summary>
+        /// <param name="image">Target image</param>
+        /// <param name="lanscapeToPortraitRatio">Out variable for lanscape to portrait ratio</param>
+        /// <returns>Returns its orientation like ImageOrientation</returns>
+        public static ImageOrientation GetImageOrientation(Image image, out float lanscapeToPortraitRatio)
+        {
+            if (image.Width > image.Height)
+            {
+                // landscaped
+                lanscapeToPortraitRatio = (float)image.Width / (float)image.Height;
+
+                return ImageOrientation.Landscape;
+            }
+            else if (image.Width < image.Height)
+            {
+                lanscapeToPortraitRatio = (float)image.Height / (float)image.Width;
+                return ImageOrientation.Portrait;
+            }
+            else
+            {
+                // A square image gives a ratio of 1.
+                lanscapeToPortraitRatio = 1.0F;
+                return ImageOrientation.Square;
+            }
+        }
+
+        /// <summary>
+        /// Populate smart sense list with variables
+        /// </summary>
+        /// <param name="intelli">SmartSenseList target</param>
+        /// <param name="e">SmartSenseEventArgs</param>
+        public static void PopulateIntellisenseList(SmartSenseList intelli, SmartSenseEventArgs e)
+        {
+            intelli.Items.Clear();
+
+            // The field list is offered only right after "${EXIF" is typed; for any other text the
+            // list stays empty.
+            if (e.FullTextFromCurrentCaret.EndsWith("${EXIF"))
+            {
+                intelli.Items.AddRange(new object[] {"ImageDescription", "Model", "Make", "Artist", "Copyright",
+                "DateTimeOriginal","ApertureValue", "ExposureTime", "FocalLength", "ExposureMode", "WhiteBalance", "ISOSpeedRatings",
+                "UserComment"});
+            }
+        }
+
+        /// <summary>
+        /// Copy metadata from one to target
+        /// </summary>
+        /// <param name="source">Soure image</param>
+        /// <param name="target">Target bitmap object</param>
+        public static void CopyMetadata(Image source, Bitmap target)
+        {
+            // Every source property item is copied onto the target.
+            foreach (PropertyItem pi in source.PropertyItems)
+                target.SetPropertyItem(pi);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Ixrilia.Imaging.PluginsProvider
+{
+    public enum PluginType
+    {
+        /// <summary>
+        /// Zero default, meaning no host kind was set.
+        /// </summary>
+        Undefined,
+        LiveWriter
+    }
+}
