@@ -11,12 +11,10 @@ using System.Drawing.Imaging;
 
 using Ixrilia.Imaging.Common;
 using Ixrilia.Imaging.WaterMarks;
-using Ixrilia.Common;
 using Ixrilia.Imaging.PluginsProvider;
 using Ixrilia.Imaging.ImageProcessors;
 using Ixrilia.Imaging.PhotoBrowser;
 using Ixrilia.Imaging.UI;
-using Ixrilia.Imaging.BackgroundWorkers;
 using Ixrilia.Imaging.HelpSystem;
 using Ixrilia.Imaging.Properties;
 
@@ -388,7 +386,7 @@ namespace Ixrilia.Imaging
             if (!image.ValidImage)
                 return;
 
-            string DateTimeOriginal = mgc[Ixrilia.Imaging.ExifTags.DateTimeOriginal].Value;
+            string DateTimeOriginal = mgc[StdExif.DateTimeOriginal].Value;
             if (!string.IsNullOrEmpty(DateTimeOriginal))
             {
                 try
@@ -412,11 +410,11 @@ namespace Ixrilia.Imaging
             this._userCommentsTxt.Text = mgc[StdExif.UserComments].Value;
             this._artistTxt.Text = mgc[StdExif.Artist].Value;
             this._copyrightTxt.Text = mgc[StdExif.Copyright].Value;
-            this._apertureLbl.Text = string.IsNullOrEmpty(mgc[ExifTags.FNumber].Value) ? "N/A" : mgc[ExifTags.FNumber].Value;
-            this._shutterLbl.Text = string.IsNullOrEmpty(mgc[ExifTags.ExposureTime].Value) ? "N/A" : mgc[ExifTags.ExposureTime].Value;
-            this._isoLbl.Text = string.IsNullOrEmpty(mgc[ExifTags.ISOSpeedRatings].Value) ? "N/A" : mgc[ExifTags.ISOSpeedRatings].Value;
-            this._focalLengthLbl.Text = string.IsNullOrEmpty(mgc[ExifTags.FocalLength].Value) ? "N/A" : mgc[ExifTags.FocalLength].Value;
-            this._cameraModelLbl.Text = string.IsNullOrEmpty(mgc[ExifTags.Model].Value) ? "N/A" : mgc[ExifTags.Model].Value;
+            this._apertureLbl.Text = string.IsNullOrEmpty(mgc[StdExif.FNumber].Value) ? "N/A" : mgc[StdExif.FNumber].Value;
+            this._shutterLbl.Text = string.IsNullOrEmpty(mgc[StdExif.ExposureTime].Value) ? "N/A" : mgc[StdExif.ExposureTime].Value;
+            this._isoLbl.Text = string.IsNullOrEmpty(mgc[StdExif.ISOSpeedRatings].Value) ? "N/A" : mgc[StdExif.ISOSpeedRatings].Value;
+            this._focalLengthLbl.Text = string.IsNullOrEmpty(mgc[StdExif.FocalLength].Value) ? "N/A" : mgc[StdExif.FocalLength].Value;
+            this._cameraModelLbl.Text = string.IsNullOrEmpty(mgc[StdExif.CameraModel].Value) ? "N/A" : mgc[StdExif.CameraModel].Value;
             this._thumbnailPicbox.SizeMode = PictureBoxSizeMode.StretchImage;
             ImageHelper.FitImageToPictureBoxWithAspectRatio(image.Thumbnail, this._thumbnailPicbox);
             this._dimensionLbl.Text = image.FullImage.Width + " x " + image.FullImage.Height;

@@ -186,8 +186,8 @@ namespace Ixrilia.Imaging.PhotoBrowser {
         /// </summary>
         private void InitNavButtons() {
             // The buttons are added to the side panels here, and each panel's Tag is set to its
-            // button, so that NavPanel_SizeChanged can find the control to center; a panel without
-            // a Tag would fail in that handler.
+            // button, so that NavPanel_SizeChanged can find the control to center; until then that
+            // handler has nothing to center.
             this._leftPanel.Controls.Add(_bwdBtn);
             _leftPanel.Tag = _bwdBtn;
             _bwdBtn.Click += new EventHandler(BackwardBtn_Click);
@@ -407,6 +407,8 @@ namespace Ixrilia.Imaging.PhotoBrowser {
         private void NavPanel_SizeChanged(object sender, EventArgs e) {
             Panel navPanel = sender as Panel;
             Control control = navPanel.Tag as Control;
+            // Autoscaling resizes the panels inside InitializeComponent, before the Tags are set.
+            if (control == null) return;
 
             // Puts the button 3 pixels in from the left and centers it vertically; e.g. panel
             // height 333 and button 23 gives y = 166 - 11 = 155.

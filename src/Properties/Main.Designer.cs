@@ -30,5 +30,16 @@ namespace Ixrilia.Imaging.Properties
                 this["StartupFolder"] = value;
             }
         }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://downloads.example/main/photometis-photo-manager/version.txt")]
+        public string UpdateCheckUrl
+        {
+            get
+            {
+                return ((string)(this["UpdateCheckUrl"]));
+            }
+        }
     }
 }

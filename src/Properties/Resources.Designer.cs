@@ -47,5 +47,86 @@ namespace Ixrilia.Imaging.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+
+        internal static System.Drawing.Bitmap Windows_7_Jpeg
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Windows_7_Jpeg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Windows_7_Desktop
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Windows_7_Desktop", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Windows_7_LocalDisk
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Windows_7_LocalDisk", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Windows_7_CDRom
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Windows_7_CDRom", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Windows_7_Closed_Folder
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Windows_7_Closed_Folder", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Windows_7_Opened_Folder
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Windows_7_Opened_Folder", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Windows_7_Network_Drive
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Windows_7_Network_Drive", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Windows_7_My_Computer
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Windows_7_My_Computer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap Windows_7_My_Documents
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("Windows_7_My_Documents", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
