@@ -27,6 +27,22 @@ namespace Ixrilia.Imaging
 			{
 				return ExifMetadatas[StdExif.ImageDescriptions].Value;
 			}
+
+			set
+			{
+				SetImagePropertyItem(StdExif.ImageDescriptions, value);
+			}
+		}
+
+		/// <summary>
+		/// The photo's file path
+		/// </summary>
+		public string ID
+		{
+			get
+			{
+				return FileInfo.FullName;
+			}
 		}
 
 		public FileInfo FileInfo

@@ -37,24 +37,30 @@ namespace Ixrilia.Imaging.Common
         static Image LoadPropertyImage()
         {
             Assembly assem = Assembly.GetExecutingAssembly();
+            // libgdiplus reads a JPEG's EXIF only when it decodes a file, so the resource is
+            // copied to a temporary file first.
+            string dummyPath = Path.GetTempFileName();
             using (Stream strm = assem.GetManifestResourceStream("Ixrilia.Imaging.Images.DummyPropertyItem.JPG"))
             {
-                using (Image prop = Image.FromStream(strm))
+                using (FileStream dummyFile = File.Create(dummyPath))
                 {
-                    // A 1x1 bitmap with one cleared property item serves as a template for new
-                    // PropertyItem objects, which cannot be created directly.
-                    Image clonedImage = new Bitmap(1, 1);
-                    // The embedded resource must carry at least one property item, or this index
-                    // throws.
-                    PropertyItem temp = prop.PropertyItems[0];
-                    temp.Id = 0;
-                    temp.Type = 0;
-                    temp.Len = 0;
-                    temp.Value = new byte[0];
-                    clonedImage.SetPropertyItem(temp);
-                    return clonedImage;
+                    strm.CopyTo(dummyFile);
                 }
             }
+
+            // The decoded image with its first property item cleared serves as a template for new
+            // PropertyItem objects, which cannot be created directly. Unlike a new Bitmap, an image
+            // decoded from a file takes property items on libgdiplus as well as on GDI+.
+            Image clonedImage = Image.FromFile(dummyPath);
+            // The embedded resource must carry at least one property item, or this index throws.
+            PropertyItem temp = clonedImage.PropertyItems[0];
+            // The item keeps its id, so it replaces itself and stays first. libgdiplus holds no
+            // empty value, so one zero byte stands for it.
+            temp.Type = 0;
+            temp.Len = 1;
+            temp.Value = new byte[1];
+            clonedImage.SetPropertyItem(temp);
+            return clonedImage;
         }
 
 
@@ -438,9 +444,16 @@ namespace Ixrilia.Imaging.Common
         /// <param name="target">Target bitmap object</param>
         public static void CopyMetadata(Image source, Bitmap target)
         {
-            // Every source property item is copied onto the target.
-            foreach (PropertyItem pi in source.PropertyItems)
-                target.SetPropertyItem(pi);
+            // Every source property item is copied onto the target. libgdiplus sets none on a new
+            // Bitmap, and there the copy goes on without the metadata.
+            try
+            {
+                foreach (PropertyItem pi in source.PropertyItems)
+                    target.SetPropertyItem(pi);
+            }
+            catch (NotSupportedException)
+            {
+            }
         }
     }
 }
