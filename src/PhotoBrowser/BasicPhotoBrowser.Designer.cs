@@ -77,6 +77,7 @@ namespace Ixrilia.Imaging.PhotoBrowser
             this._standardPhotoThumbnailView.TileSize = new System.Drawing.Size(200, 200);
             this._standardPhotoThumbnailView.UseCompatibleStateImageBehavior = false;
             this._standardPhotoThumbnailView.View = System.Windows.Forms.View.Tile;
+            this._standardPhotoThumbnailView.SelectedIndexChanged += new System.EventHandler(this.StandardPhotoThumbnailView_SelectedIndexChanged);
             // 
             // BasicPhotoBrowser
             // 
