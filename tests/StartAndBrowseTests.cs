@@ -1,0 +1,107 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+using Ixrilia.Imaging.Common;
+using Ixrilia.Imaging.PhotoBrowser;
+using Xunit;
+
+namespace Ixrilia.Imaging.Tests
+{
+    public class StartAndBrowseTests
+    {
+        [Fact]
+        public void StartOpensTheMainWindowOnTheLastFolder()
+        {
+            TestHelpers.OnUiThread(() =>
+            {
+                DirectoryInfo folder = TestHelpers.PhotoFolder("a.jpg=exif.jpg", "b.png=40x30");
+                Properties.Main.Default.StartupFolder = folder.FullName;
+                int listed = -1;
+                int ticks = 0;
+
+                // The check waits in the program's own message loop, whose first idle restores the
+                // folder and closes the splash.
+                Timer timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    PhotoManager window = Application.OpenForms.OfType<PhotoManager>().LastOrDefault(w => w.Visible);
+                    BasicPhotoBrowser browser = window == null ? null : TestHelpers.Get<BasicPhotoBrowser>(window, "_photoBrowser");
+                    if ((browser == null || browser.FolderView.CurrentFolder.FullName != folder.FullName) && ++ticks < 50)
+                        return;
+
+                    timer.Stop();
+                    listed = browser == null ? -1 : browser.ThumbnailView.Items.Count;
+                    Application.ExitThread();
+                };
+                timer.Start();
+                typeof(PhotoManager).Assembly.EntryPoint.Invoke(null, null);
+                timer.Dispose();
+
+                Assert.Equal(2, listed);
+                Assert.Equal(folder.FullName, Properties.Main.Default.StartupFolder);
+            });
+        }
+
+        [Fact]
+        public void FolderListsOnlyItsPhotos()
+        {
+            TestHelpers.OnUiThread(() =>
+            {
+                DirectoryInfo folder = TestHelpers.PhotoFolder("a.jpg=exif.jpg", "b.png=40x30");
+                File.WriteAllText(Path.Combine(folder.FullName, "notes.txt"), "not a photo");
+
+                using (PhotoManager window = TestHelpers.OpenMainWindow(folder))
+                {
+                    BasicPhotoBrowser browser = TestHelpers.Get<BasicPhotoBrowser>(window, "_photoBrowser");
+
+                    Assert.Equal(new[] { "a.jpg", "b.png" }, browser.ThumbnailView.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                    Assert.Equal(folder.FullName, browser.FolderView.CurrentFolder.FullName);
+                    window.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void EditViewStepsThroughThePhotosAndStopsAtEachEnd()
+        {
+            TestHelpers.OnUiThread(() =>
+            {
+                DirectoryInfo folder = TestHelpers.PhotoFolder("a.png=40x30", "b.png=30x40");
+                using (PhotoManager window = TestHelpers.OpenMainWindow(folder))
+                {
+                    BasicPhotoBrowser browser = TestHelpers.Get<BasicPhotoBrowser>(window, "_photoBrowser");
+                    PhotoEditView editView = TestHelpers.Get<PhotoEditView>(browser, "_photoEditorView");
+                    browser.ShowPhotoEditView();
+
+                    TestHelpers.Call(editView, "BackwardImageEditView");
+                    Assert.Equal(0, browser.ThumbnailView.SelectedItems[0].Index);
+                    TestHelpers.Call(editView, "ForwardImageEditView");
+                    Assert.Equal(1, browser.ThumbnailView.SelectedItems[0].Index);
+                    Assert.Same(browser.ThumbnailView.Items[1].Tag, editView.CImage);
+                    TestHelpers.Call(editView, "ForwardImageEditView");
+                    Assert.Equal(1, browser.ThumbnailView.SelectedItems[0].Index);
+                    Assert.Equal(1, browser.ThumbnailView.SelectedItems.Count);
+                    window.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void FileHelperRules()
+        {
+            Assert.True(FileHelper.IsSupportedImageEncodingFormat("a.JPG"));
+            Assert.True(FileHelper.IsSupportedImageEncodingFormat("a.tiff"));
+            Assert.False(FileHelper.IsSupportedImageEncodingFormat("a.txt"));
+            Assert.False(FileHelper.IsSupportedImageEncodingFormat("jpg"));
+
+            Assert.Equal(Path.Combine("/photos", "Sea_ sky_.png"), FileHelper.ConvertToCompatibleFileName(Path.Combine("/photos", "a.png"), "Sea/ sky\0"));
+
+            Assert.Equal("1023 bytes", FileHelper.GetFileSize(1023));
+            Assert.Equal("1 KB", FileHelper.GetFileSize(1024));
+            Assert.Equal("12.3 KB", FileHelper.GetFileSize(12595));
+            Assert.Equal("1 MB", FileHelper.GetFileSize(1024 * 1024));
+            Assert.Equal("4.5 MB", FileHelper.GetFileSize(4718592));
+        }
+    }
+}
