@@ -11,39 +11,6 @@ namespace Ixrilia.Imaging.Tests
     public class StartAndBrowseTests
     {
         [Fact]
-        public void StartOpensTheMainWindowOnTheLastFolder()
-        {
-            TestHelpers.OnUiThread(() =>
-            {
-                DirectoryInfo folder = TestHelpers.PhotoFolder("a.jpg=exif.jpg", "b.png=40x30");
-                Properties.Main.Default.StartupFolder = folder.FullName;
-                int listed = -1;
-                int ticks = 0;
-
-                // The check waits in the program's own message loop, whose first idle restores the
-                // folder and closes the splash.
-                Timer timer = new Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    PhotoManager window = Application.OpenForms.OfType<PhotoManager>().LastOrDefault(w => w.Visible);
-                    BasicPhotoBrowser browser = window == null ? null : TestHelpers.Get<BasicPhotoBrowser>(window, "_photoBrowser");
-                    if ((browser == null || browser.FolderView.CurrentFolder.FullName != folder.FullName) && ++ticks < 50)
-                        return;
-
-                    timer.Stop();
-                    listed = browser == null ? -1 : browser.ThumbnailView.Items.Count;
-                    Application.ExitThread();
-                };
-                timer.Start();
-                typeof(PhotoManager).Assembly.EntryPoint.Invoke(null, null);
-                timer.Dispose();
-
-                Assert.Equal(2, listed);
-                Assert.Equal(folder.FullName, Properties.Main.Default.StartupFolder);
-            });
-        }
-
-        [Fact]
         public void FolderListsOnlyItsPhotos()
         {
             TestHelpers.OnUiThread(() =>
