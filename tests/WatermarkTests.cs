@@ -51,7 +51,7 @@ namespace Ixrilia.Imaging.Tests
                     Assert.Equal(Color.SkyBlue.ToArgb(), original.GetPixel(20, 10).ToArgb());
                     Assert.Equal(Color.Red.ToArgb(), marked.GetPixel(350, 280).ToArgb());
                     Assert.Equal(Color.SkyBlue.ToArgb(), marked.GetPixel(200, 150).ToArgb());
-                    Assert.NotEqual(Color.SkyBlue.ToArgb(), RowColours(marked, 0, 40));
+                    Assert.NotEqual(Color.SkyBlue.ToArgb(), FirstMarkedColour(marked, 0, 40));
                 }
             });
         }
@@ -59,7 +59,7 @@ namespace Ixrilia.Imaging.Tests
         /// <summary>
         /// The colour of the first pixel in the top rows that isn't sky blue, or sky blue.
         /// </summary>
-        private static int RowColours(Bitmap image, int top, int bottom)
+        private static int FirstMarkedColour(Bitmap image, int top, int bottom)
         {
             for (int y = top; y < bottom; y++)
                 for (int x = 0; x < image.Width; x++)
