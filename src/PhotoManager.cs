@@ -224,12 +224,15 @@ namespace Ixrilia.Imaging
         }
 
         /// <summary>
-        /// Unhooks itself on the first idle, so this runs once after the form is shown. It restores
-        /// the last folder and then closes the splash.
+        /// Unhooks itself on the first idle, so this runs once after the form is shown. It closes
+        /// the splash and then restores the last folder.
         /// </summary>
         private void OnLoaded(object sender, EventArgs args)
         {
+            if (this.InvokeRequired)
+                return;
             Application.Idle -= new EventHandler(OnLoaded);
+            CloseSplash();
             if (!string.IsNullOrEmpty(Properties.Main.Default.StartupFolder))
             {
                 if (Directory.Exists(Properties.Main.Default.StartupFolder))
@@ -237,7 +240,6 @@ namespace Ixrilia.Imaging
                     _photoBrowser.StartUpDirectory = Properties.Main.Default.StartupFolder;
                 }
             }
-            CloseSplash();
         }
 
         private void InitBrowser()

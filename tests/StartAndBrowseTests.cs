@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using Ixrilia.Imaging.Common;
 using Ixrilia.Imaging.PhotoBrowser;
+using Ixrilia.Imaging.PluginsProvider;
 using Xunit;
 
 namespace Ixrilia.Imaging.Tests
@@ -26,6 +27,33 @@ namespace Ixrilia.Imaging.Tests
                     Assert.Equal(folder.FullName, browser.FolderView.CurrentFolder.FullName);
                     window.Close();
                 }
+            });
+        }
+
+        [Fact]
+        public void LastFolderIsReopenedOnlyByTheWindowsOwnIdle()
+        {
+            DirectoryInfo folder = TestHelpers.PhotoFolder("a.png=40x30");
+            Properties.Main.Default.StartupFolder = folder.FullName;
+            PhotoManager window = null;
+            TestHelpers.OnUiThread(() =>
+            {
+                window = new PhotoManager(PluginType.LiveWriter);
+                window.Show();
+            });
+
+            // Mono raises Idle from every thread's loop, such as the splash's.
+            Application.RaiseIdle(System.EventArgs.Empty);
+
+            TestHelpers.OnUiThread(() =>
+            {
+                BasicPhotoBrowser browser = TestHelpers.Get<BasicPhotoBrowser>(window, "_photoBrowser");
+                Assert.Empty(browser.ThumbnailView.Items);
+                Application.RaiseIdle(System.EventArgs.Empty);
+                TestHelpers.Pump(() => browser.ThumbnailView.Items.Count == 1, 5000);
+                Assert.Equal(folder.FullName, browser.FolderView.CurrentFolder.FullName);
+                window.Close();
+                window.Dispose();
             });
         }
 
