@@ -95,6 +95,29 @@ namespace Ixrilia.Imaging.Tests
         }
 
         [Fact]
+        public void DialogShowsItsButtonsWholeAndTakesAPickedPosition()
+        {
+            TestHelpers.OnUiThread(() =>
+            {
+                using (WatermarkSettingsUI dialog = new WatermarkSettingsUI())
+                {
+                    dialog.Show();
+                    foreach (string name in new[] { "_textStylesBtn", "_imagePathBrowseBtn" })
+                    {
+                        Button button = TestHelpers.Get<Button>(dialog.WatermarkSettings, name);
+                        Point farCorner = dialog.PointToClient(button.PointToScreen(new Point(button.Width, button.Height)));
+                        Assert.True(farCorner.X <= dialog.ClientSize.Width, name + " ends at " + farCorner.X);
+                    }
+
+                    TestHelpers.Get<TabControl>(dialog.WatermarkSettings, "_watermarkSettingsTabs").SelectedIndex = 1;
+                    TestHelpers.Get<ComboBox>(dialog.WatermarkSettings, "_textWatermarkPositionsCombo").SelectedItem = WatermarkPosition.TopLeft;
+                    Assert.Equal(WatermarkPosition.TopLeft, dialog.WatermarkSettings.TextWatermarkSettings1.Position);
+                    dialog.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void ImageWatermarkSizeAndPlace()
         {
             string markPath = Path.Combine(TestHelpers.PhotoFolder("mark.png=100x50").FullName, "mark.png");
@@ -117,6 +140,10 @@ namespace Ixrilia.Imaging.Tests
                 Assert.Equal(Color.SkyBlue.ToArgb(), landscape.GetPixel(42, 32).ToArgb());
                 Assert.Equal(Color.SkyBlue.ToArgb(), landscape.GetPixel(188, 103).ToArgb());
                 Assert.Equal(0, landscape.GetPixel(192, 50).A);
+
+                // A path that names no file yet, as while it is typed, draws nothing.
+                new ImageWatermark(0.5, -1, 0.1, 0.1).WaterMarkImage(landscape, markPath + ".gone", WatermarkPosition.BottomRight);
+                Assert.Equal(0, landscape.GetPixel(300, 250).A);
             }
         }
 

@@ -88,9 +88,12 @@ namespace Ixrilia.Imaging.UI
             // 
             // WatermarkSettingsUI
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(678, 512);
             this.Controls.Add(this._watermarkSettings);
             this.Controls.Add(this.panel1);
+            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "WatermarkSettingsUI";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

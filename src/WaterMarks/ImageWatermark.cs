@@ -29,10 +29,12 @@ namespace Ixrilia.Imaging.WaterMarks
         /// Draw the watermark picture onto the image
         /// </summary>
         /// <param name="sourceImage">Target image</param>
-        /// <param name="watermarkImagePath">Path of the watermark picture</param>
+        /// <param name="watermarkImagePath">Path of the watermark picture; nothing is drawn when it names no file</param>
         /// <param name="position">Position of the watermark picture</param>
         public void WaterMarkImage(Image sourceImage, string watermarkImagePath, WatermarkPosition position)
         {
+            if (!System.IO.File.Exists(watermarkImagePath))
+                return;
             float lanscapeToPortraitRatio;
             ImageOrientation orientation = ImageHelper.GetImageOrientation(sourceImage, out lanscapeToPortraitRatio);
 

@@ -364,9 +364,12 @@ namespace Ixrilia.Imaging.WaterMarks
             ComboBox comboBox = sender as ComboBox;
             // Moving focus away and back makes the combo validate, which pushes SelectedItem into
             // the bound Position property. SelectedItem has no change event of its own for the
-            // binding to follow.
+            // binding to follow, and Mono doesn't validate on that focus change, so the binding
+            // is also written directly.
             comboBox.Parent.Focus();
             comboBox.Focus();
+            if (comboBox.DataBindings["SelectedItem"] != null)
+                comboBox.DataBindings["SelectedItem"].WriteValue();
         }
 
         private void BindTrackbarWithPercentage(TrackBar trackbar, Label label)
