@@ -299,7 +299,7 @@ namespace Ixrilia.Imaging
 		internal void Resize(float resizeRatio, bool copyMetadatas)
 		{
 			// The new image is built before the release, because the release disposes its source.
-			Image resizedFullImage = ImageResizer.ResizeImage(_fullImage, resizeRatio, copyMetadatas);
+			Image resizedFullImage = ImageResizer.ResizeImage(FullImage, resizeRatio, copyMetadatas);
 
 			ReleaseAllResources();
 

@@ -74,9 +74,9 @@ namespace Ixrilia.Imaging.Tests
         [Fact]
         public void RotateTurnsAPng()
         {
+            DirectoryInfo folder = TestHelpers.PhotoFolder("a.png=40x30");
             TestHelpers.OnUiThread(() =>
             {
-                DirectoryInfo folder = TestHelpers.PhotoFolder("a.png=40x30");
                 using (PhotoManager window = TestHelpers.OpenMainWindow(folder))
                 {
                     BasicPhotoBrowser browser = TestHelpers.Get<BasicPhotoBrowser>(window, "_photoBrowser");
@@ -90,6 +90,16 @@ namespace Ixrilia.Imaging.Tests
                     window.Close();
                 }
             });
+
+            // A photo not read yet resizes, and a turn by an angle keeps the whole picture.
+            using (IxriliaImage photo = new IxriliaImage(new FileInfo(Path.Combine(folder.FullName, "a.png"))))
+            {
+                photo.Resize(0.5f, false);
+                Assert.Equal(new Size(20, 15), photo.FullImage.Size);
+                photo.Rotate(90);
+                Assert.Equal(new Size(15, 20), photo.FullImage.Size);
+                Assert.Equal(Color.SkyBlue.ToArgb(), ((Bitmap)photo.FullImage).GetPixel(7, 10).ToArgb());
+            }
         }
     }
 }

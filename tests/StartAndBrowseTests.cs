@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -74,12 +75,18 @@ namespace Ixrilia.Imaging.Tests
                     TestHelpers.Call(editView, "ForwardImageEditView");
                     Assert.Equal(1, browser.ThumbnailView.SelectedItems[0].Index);
                     Assert.Same(browser.ThumbnailView.Items[1].Tag, editView.CImage);
+                    // A photo smaller than the view keeps its own size.
+                    Assert.Equal(new Size(30, 40), TestHelpers.Get<PictureBox>(editView, "_photoEditBox").Size);
                     TestHelpers.Call(editView, "ForwardImageEditView");
                     Assert.Equal(1, browser.ThumbnailView.SelectedItems[0].Index);
                     Assert.Equal(1, browser.ThumbnailView.SelectedItems.Count);
                     window.Close();
                 }
             });
+
+            // A portrait photo wider in ratio than the view is fitted to the view's width.
+            using (Bitmap portrait = new Bitmap(300, 400))
+                Assert.Equal(new Rectangle(0, 100, 150, 200), ImageHelper.GetBestFitImageBoundsWithAspectRatio(portrait, new Rectangle(0, 0, 150, 400)));
         }
 
         [Fact]

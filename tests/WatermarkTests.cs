@@ -101,7 +101,9 @@ namespace Ixrilia.Imaging.Tests
             {
                 using (WatermarkSettingsUI dialog = new WatermarkSettingsUI())
                 {
+                    dialog.WatermarkSettings.PreviewSampleImage = new Bitmap(80, 60);
                     dialog.Show();
+                    Image firstPreview = TestHelpers.Get<PictureBox>(dialog.WatermarkSettings, "_previewPicbox").Image;
                     foreach (string name in new[] { "_textStylesBtn", "_imagePathBrowseBtn" })
                     {
                         Button button = TestHelpers.Get<Button>(dialog.WatermarkSettings, name);
@@ -112,6 +114,8 @@ namespace Ixrilia.Imaging.Tests
                     TestHelpers.Get<TabControl>(dialog.WatermarkSettings, "_watermarkSettingsTabs").SelectedIndex = 1;
                     TestHelpers.Get<ComboBox>(dialog.WatermarkSettings, "_textWatermarkPositionsCombo").SelectedItem = WatermarkPosition.TopLeft;
                     Assert.Equal(WatermarkPosition.TopLeft, dialog.WatermarkSettings.TextWatermarkSettings1.Position);
+                    // Each new preview disposes the one before.
+                    Assert.Throws<ArgumentException>(() => firstPreview.Width);
                     dialog.Close();
                 }
             });
@@ -140,6 +144,9 @@ namespace Ixrilia.Imaging.Tests
                 Assert.Equal(Color.SkyBlue.ToArgb(), landscape.GetPixel(42, 32).ToArgb());
                 Assert.Equal(Color.SkyBlue.ToArgb(), landscape.GetPixel(188, 103).ToArgb());
                 Assert.Equal(0, landscape.GetPixel(192, 50).A);
+
+                // The cross mark starts on the diagonal, 125 up from the bottom-left corner.
+                Assert.Equal(new PointF(100, 225), new ImageWatermark(0.5, -1, 0.1, 0.1).CalculateDrawingPoint(landscape, WatermarkPosition.Cross, 10));
 
                 // A path that names no file yet, as while it is typed, draws nothing.
                 new ImageWatermark(0.5, -1, 0.1, 0.1).WaterMarkImage(landscape, markPath + ".gone", WatermarkPosition.BottomRight);

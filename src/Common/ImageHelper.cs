@@ -175,9 +175,10 @@ namespace Ixrilia.Imaging.Common
                 byte[] thumbnailData = pi.Value;
 
                 // The stream is left open, because the GDI+ image read from it needs the stream
-                // for its whole lifetime.
+                // for its whole lifetime. It is read from the start of the written bytes.
                 MemoryStream ms = new MemoryStream(thumbnailData.Length);
                 ms.Write(thumbnailData, 0, thumbnailData.Length);
+                ms.Position = 0;
                 return Image.FromStream(ms);
             }
         }
@@ -197,8 +198,8 @@ namespace Ixrilia.Imaging.Common
         public static ImageCodecInfo GetEncoder(ImageFormat format, string imagePath)
         {
 
-            // Decoders are searched here; the extension check is used when no format GUID matches.
-            ImageCodecInfo[] codecs = ImageCodecInfo.GetImageDecoders();
+            // Encoders are searched here; the extension check is used when no format GUID matches.
+            ImageCodecInfo[] codecs = ImageCodecInfo.GetImageEncoders();
 
             foreach (ImageCodecInfo codec in codecs)
             {
@@ -238,7 +239,7 @@ namespace Ixrilia.Imaging.Common
             double imageRatio = (double)image.Width / (double)image.Height;
             
             Rectangle bestFitRect = box.Bounds;
-            if (image.Width < bestFitRect.Width && image.Height < image.Height)
+            if (image.Width < bestFitRect.Width && image.Height < bestFitRect.Height)
             {
                 bestFitRect.Size = image.Size;
             }
@@ -283,7 +284,7 @@ namespace Ixrilia.Imaging.Common
 
             float lstoPRatio = 0;
 
-            if (image.Width < bestFitRect.Width && image.Height < image.Height)
+            if (image.Width < bestFitRect.Width && image.Height < bestFitRect.Height)
             {
                 bestFitRect.Size = image.Size;
             }
@@ -306,7 +307,7 @@ namespace Ixrilia.Imaging.Common
                 {
                     if ((double)image.Height / (double)image.Width < (double)bestFitRect.Height / (double)bestFitRect.Width)
                     {
-                        bestFitRect.Height = System.Convert.ToInt32(bestFitRect.Width / lstoPRatio);
+                        bestFitRect.Height = System.Convert.ToInt32(bestFitRect.Width * lstoPRatio);
                     }
 
                     bestFitRect.Width = System.Convert.ToInt32(bestFitRect.Height / lstoPRatio);

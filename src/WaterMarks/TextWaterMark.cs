@@ -53,7 +53,8 @@ namespace Ixrilia.Imaging.WaterMarks
             SolidBrush blackBrush = new SolidBrush(System.Drawing.Color.FromArgb(OpacityLevel, 0, 0, 0));
             SolidBrush semiTransBrush2 = new SolidBrush(System.Drawing.Color.FromArgb(OpacityLevel, color));
 
-            // measure image orientation and adjust font size
+            // measure image orientation and adjust font size; an adjusted font is this method's own
+            Font sourceFont = font;
             font = AdjustFontSize(sourceImage, grPhoto, watermarkText, font, position);
 
             // Get drawing point
@@ -92,6 +93,10 @@ namespace Ixrilia.Imaging.WaterMarks
 
             grPhoto.Dispose();
             grPhoto = null;
+            blackBrush.Dispose();
+            semiTransBrush2.Dispose();
+            if (font != sourceFont)
+                font.Dispose();
 
             // Each saved property item is set again on the drawn image.
             foreach (PropertyItem pi in propToDuplicate)
@@ -114,6 +119,8 @@ namespace Ixrilia.Imaging.WaterMarks
         {
             float lanscapeToPortraitRatio;
             ImageOrientation orientation = ImageHelper.GetImageOrientation(sourceImage, out lanscapeToPortraitRatio);
+            // Each step's font replaces the one before; all but the caller's font are disposed.
+            Font sourceFont = font, stepFont;
 
 
             // A negative landscape ratio means it should be derived from the portrait ratio; for a
@@ -139,7 +146,10 @@ namespace Ixrilia.Imaging.WaterMarks
                 {
                     // The size grows by 0.1 point per step, so a small starting font on a large
                     // image takes many measurements; each step creates a new Font.
+                    stepFont = font;
                     font = new Font(font.FontFamily, font.Size + 0.1F);
+                    if (stepFont != sourceFont)
+                        stepFont.Dispose();
                     sizef = grPhoto.MeasureString(watermarkText, font);
                 }
             }
@@ -149,7 +159,10 @@ namespace Ixrilia.Imaging.WaterMarks
                 {
                     while (sizef.Width < sourceImage.Width * widthRatio)
                     {
+                        stepFont = font;
                         font = new Font(font.FontFamily, font.Size + 0.1F);
+                        if (stepFont != sourceFont)
+                            stepFont.Dispose();
                         sizef = grPhoto.MeasureString(watermarkText, font);
                     }
                 }
@@ -159,7 +172,10 @@ namespace Ixrilia.Imaging.WaterMarks
                     // point instead of looping forever.
                     while (sizef.Width > sourceImage.Width * widthRatio)
                     {
+                        stepFont = font;
                         font = new Font(font.FontFamily, font.Size - 0.1F);
+                        if (stepFont != sourceFont)
+                            stepFont.Dispose();
                         sizef = grPhoto.MeasureString(watermarkText, font);
 
                         if (font.Size < 1.0F)

@@ -585,9 +585,13 @@ namespace Ixrilia.Imaging.WaterMarks
 
             // The picture box uses StretchImage, so its bounds alone decide the displayed scale.
             // The bounds are fitted inside the preview panel keeping the image's aspect ratio.
+            // The previous preview is this control's own clone, so it is disposed once replaced.
             Rectangle scaledRect = ImageHelper.GetBestFitImageBoundsWithAspectRatio(image, this._previewPanel.Bounds);
+            Image previousPreview = _previewPicbox.Image;
             _previewPicbox.Bounds = scaledRect;
             _previewPicbox.Image = image;
+            if (previousPreview != null)
+                previousPreview.Dispose();
         }
 
         private void SmartSense_SmartSenseListRequested(object sender, SmartSenseEventArgs e)
@@ -641,6 +645,7 @@ namespace Ixrilia.Imaging.WaterMarks
             {
                 this._imageWatermarkSettings.WatermarkImagePath = fileBrowser.FileName;
             }
+            fileBrowser.Dispose();
         }
 
         private void OverwriteImage_CheckedChanged(object sender, EventArgs e)
@@ -676,15 +681,23 @@ namespace Ixrilia.Imaging.WaterMarks
                 selectedSetting.WatermarkFont = dlg.SelectedFont;
                 selectedSetting.WatermarkColor = dlg.SelectedColor;
             }
+            dlg.Dispose();
         }
 
         protected override void Dispose(bool disposing)
         {
-            // Disposes only the designer's component container. The sample and preview images are
-            // not released here.
+            // Disposes the designer's component container, and the sample and preview images the
+            // control owns.
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                if (this._previewSampleImage != null)
+                    this._previewSampleImage.Dispose();
+                if (this._previewPicbox.Image != null)
+                    this._previewPicbox.Image.Dispose();
             }
             base.Dispose(disposing);
         }

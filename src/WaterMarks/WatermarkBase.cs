@@ -175,9 +175,9 @@ namespace Ixrilia.Imaging.WaterMarks
                 float markingLength = (float)(diagonalLength - diagonalLength / 2 - diagonalLength * _potraitMarkingRatio / 2);
                 float heightWidthRatio = (float)imageHeight / (float)imageWidth;
 
-                // heightWidthRatio is 0.75 here, so X is about 945 and Y = 3000 - 0.75 * 945,
-                // about 2291.
-                point.X = (float)Math.Sqrt(Math.Pow((double)markingLength, 2) / (1 + heightWidthRatio));
+                // heightWidthRatio is 0.75 here, so X is 1000 and Y = 3000 - 0.75 * 1000 = 2250,
+                // 1250 along the diagonal.
+                point.X = (float)Math.Sqrt(Math.Pow((double)markingLength, 2) / (1 + heightWidthRatio * heightWidthRatio));
                 point.Y = imageHeight - heightWidthRatio * point.X;
             }
 
