@@ -292,9 +292,9 @@ namespace Ixrilia.Imaging
             DateTime curTime;
             foreach (ListViewItem item in selectedListViewItemCollection)
             {
-                // An unsupported file stops the scan at once, so items after it are left out of
-                // _selectedImages and the dates found so far stand.
-                if (!FileHelper.IsSupportedImageEncodingFormat(item.Text)) return;
+                // An unsupported file is skipped and left out of _selectedImages; the scan goes on
+                // with the items after it.
+                if (!FileHelper.IsSupportedImageEncodingFormat(item.Text)) continue;
                 this._selectedImages.Add(item);
                 image = item.Tag as IxriliaImage;
                 imageMetadatas = image.ExifMetadatas;
@@ -444,11 +444,17 @@ namespace Ixrilia.Imaging
                         // change originaldatetime
                         string originalDateTime = cimage.ExifMetadatas[StdExif.DateTimeOriginal].Value;
                         // A photo with no taken-date is left without one, so a batch shift never
-                        // invents a date.
+                        // invents a date; one whose date does not parse keeps it as it is.
                         if (!string.IsNullOrEmpty(originalDateTime))
                         {
-                            originalDateTime = GetNewOffsetDateTime(cimage.ExifMetadatas[StdExif.DateTimeOriginal]).ToString("yyyy:MM:dd HH:mm:ss");
-                            cimage.SetImagePropertyItem(StdExif.DateTimeOriginal, originalDateTime);
+                            try
+                            {
+                                originalDateTime = GetNewOffsetDateTime(cimage.ExifMetadatas[StdExif.DateTimeOriginal]).ToString("yyyy:MM:dd HH:mm:ss");
+                                cimage.SetImagePropertyItem(StdExif.DateTimeOriginal, originalDateTime);
+                            }
+                            catch (FormatException)
+                            {
+                            }
                         }
                     }
                 }
@@ -733,8 +739,8 @@ namespace Ixrilia.Imaging
 
         /// <summary>
         /// Ignores selection changes while a batch apply is running, so _selectedImages and the
-        /// initial dates stay fixed for the duration. Any exception here is swallowed, which leaves
-        /// the panel as it was.
+        /// initial dates stay fixed for the duration. Any exception here is swallowed, and nothing
+        /// is left for Apply, so the panel is not written onto photos it was not filled from.
         /// </summary>
         private void ThumbnailView_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -759,6 +765,7 @@ namespace Ixrilia.Imaging
             }
             catch
             {
+                this._selectedImages.Clear();
             }
         }
 

@@ -39,7 +39,7 @@ namespace Ixrilia.Imaging.Tests
         {
             TestHelpers.OnUiThread(() =>
             {
-                DirectoryInfo folder = TestHelpers.PhotoFolder("a.jpg=exif.jpg", "b.jpg=exif.jpg");
+                DirectoryInfo folder = TestHelpers.PhotoFolder("a.jpg=exif.jpg", "b.jpg=exif.jpg", "c.jpg=exif.jpg");
                 DateTime before = DateTime.UtcNow.AddHours(-1);
                 foreach (FileInfo photo in folder.GetFiles())
                     photo.LastWriteTimeUtc = before;
@@ -50,7 +50,12 @@ namespace Ixrilia.Imaging.Tests
                     // libgdiplus reads no EXIF from a JPEG stream, so the taken-dates are set in memory.
                     ((IxriliaImage)browser.ThumbnailView.Items[0].Tag).SetImagePropertyItem(StdExif.DateTimeOriginal, "2020:01:02 10:00:00");
                     ((IxriliaImage)browser.ThumbnailView.Items[1].Tag).SetImagePropertyItem(StdExif.DateTimeOriginal, "2020:01:02 11:15:00");
-                    browser.ThumbnailView.Items[1].Selected = true;
+                    // A date that doesn't parse is kept as it is, and a file that isn't a photo is
+                    // passed over.
+                    ((IxriliaImage)browser.ThumbnailView.Items[2].Tag).SetImagePropertyItem(StdExif.DateTimeOriginal, "sometime");
+                    browser.ThumbnailView.Items.Insert(1, new ListViewItem("notes.txt") { Tag = new IxriliaImage(new FileInfo(Path.Combine(folder.FullName, "notes.txt"))) });
+                    foreach (ListViewItem item in browser.ThumbnailView.Items)
+                        item.Selected = true;
                     Application.DoEvents();
 
                     DateTimePicker from = TestHelpers.Get<DateTimePicker>(window, "_photoDateTime");

@@ -80,6 +80,15 @@ namespace Ixrilia.Imaging.Tests
                     TestHelpers.Call(list, "TextControl_KeyDown", customTxt, new KeyEventArgs(Keys.OemPeriod));
                     Assert.Contains("Model", list.Items.Cast<object>());
 
+                    // Backspace leaves the caret to the text box, and at the start deletes nothing.
+                    customTxt.Text = "${EXIF.Model";
+                    customTxt.SelectionStart = 8;
+                    TestHelpers.Call(list, "TextControl_KeyDown", customTxt, new KeyEventArgs(Keys.Back));
+                    Assert.Equal(8, customTxt.SelectionStart);
+                    customTxt.SelectionStart = 0;
+                    TestHelpers.Call(list, "TextControl_KeyDown", customTxt, new KeyEventArgs(Keys.Back));
+                    Assert.True(list.Visible);
+
                     customTxt.Text = "Model";
                     customTxt.SelectionStart = customTxt.Text.Length;
                     TestHelpers.Call(list, "TextControl_KeyDown", customTxt, new KeyEventArgs(Keys.OemPeriod));

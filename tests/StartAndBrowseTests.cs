@@ -26,6 +26,10 @@ namespace Ixrilia.Imaging.Tests
 
                     Assert.Equal(new[] { "a.jpg", "b.png" }, browser.ThumbnailView.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
                     Assert.Equal(folder.FullName, browser.FolderView.CurrentFolder.FullName);
+
+                    // A folder made after its parent was listed isn't in the tree: the current one stays.
+                    browser.StartUpDirectory = folder.Parent.CreateSubdirectory(folder.Name + "-later").FullName;
+                    Assert.Equal(folder.FullName, browser.FolderView.CurrentFolder.FullName);
                     window.Close();
                 }
             });

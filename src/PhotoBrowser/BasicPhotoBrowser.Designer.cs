@@ -17,6 +17,11 @@ namespace Ixrilia.Imaging.PhotoBrowser
             {
                 components.Dispose();
             }
+            // The editor view is a child control only while it is shown.
+            if (disposing)
+            {
+                _photoEditorView.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -316,18 +316,19 @@ namespace Ixrilia.Imaging.PhotoBrowser {
             Bitmap bitmap = new Bitmap(size.Width, size.Height);
             Graphics g = Graphics.FromImage(bitmap);
 
-            String str = "No Images,,,";
+            String str = "No Images...";
             // The text is measured and then centered, for example at (402-60)/2 = 171 on a 402
-            // pixel wide bitmap with 60 pixel wide text. The measurement uses the control font and
-            // a different string, while drawing uses 12 point Arial.
-            SizeF strSize = g.MeasureString(str, this.Font);
+            // pixel wide bitmap with 60 pixel wide text, in the 12 point Arial it is drawn with.
+            Font font = new Font("Arial", 12);
+            SizeF strSize = g.MeasureString(str, font);
             PointF strLocation = new PointF();
             strLocation.Y = bitmap.Height/2 - strSize.Height/2;
             strLocation.X = bitmap.Width/2 - strSize.Width/2;
 
-            g.DrawString("No Images...", new Font("Arial", 12), new SolidBrush(Color.Black), strLocation);
+            g.DrawString(str, font, Brushes.Black, strLocation);
 
             g.Dispose();
+            font.Dispose();
 
             return bitmap;
         }
@@ -362,8 +363,10 @@ namespace Ixrilia.Imaging.PhotoBrowser {
                 Rectangle imageBounds = ImageHelper.GetBestFitImageBoundsWithAspectRatio(_cimage.FullImage, _centerPanel.Bounds);
                 
                 // The blank bitmap matches the fitted size and is used as the initial image while
-                // loading.
+                // loading; the one it replaces is disposed.
                 Bitmap bitmap = new Bitmap(imageBounds.Width, imageBounds.Height);
+                if(_photoEditBox.InitialImage != null)
+                    _photoEditBox.InitialImage.Dispose();
                 _photoEditBox.InitialImage = bitmap;
                 _photoEditBox.WaitOnLoad = false;
                 _photoEditBox.Image = _cimage.FullImage;

@@ -154,7 +154,10 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
             }
             set
             {
-                _currentSelectedNode = SetFolder(value);
+                // A folder the tree does not hold leaves the current one selected.
+                TreeNode folderNode = SetFolder(value);
+                if (folderNode != null)
+                    _currentSelectedNode = folderNode;
             }
         }
 
@@ -201,12 +204,14 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
             foreach (DirectoryInfo item in dirArray)
             {
                 // Each level is expanded before its child is looked up, because child nodes exist
-                // only after FillSubNodes runs.
-                this.SelectedNode = currentNode;
-                this.SelectedNode.Expand();
+                // only after FillSubNodes runs. Only the target itself is selected, so only it is
+                // reported.
+                currentNode.Expand();
                 // Lookup uses node text, which equals the folder name, and gives null if the
-                // folder is not listed.
-                currentNode = FindSubNode(this.SelectedNode, item.Name);
+                // folder is not listed; the folder is then not found.
+                currentNode = FindSubNode(currentNode, item.Name);
+                if (currentNode == null)
+                    return null;
             }
             this.SelectedNode = currentNode;
             

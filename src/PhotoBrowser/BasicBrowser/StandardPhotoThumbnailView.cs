@@ -57,11 +57,13 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
                                                                             System.Drawing.Color.SkyBlue,
                                                                             System.Drawing.Drawing2D.LinearGradientMode.Vertical);
                     e.Graphics.FillRectangle(brush, e.Bounds);
+                    brush.Dispose();
                 }
 
-                // A new Font is created on every paint.
+                // A new Font is created on every paint, and disposed once the item is drawn.
                 Font font = new Font("Verdana", 7, FontStyle.Regular);
                 Common.ImageHelper.FitImageThumbnailToBoundWithAspectRatio(thumbnail, thumbnail.FileInfo.Name, font, e.Graphics, e.Bounds);
+                font.Dispose();
             }
             else
             {

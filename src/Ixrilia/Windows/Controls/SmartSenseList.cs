@@ -197,6 +197,9 @@ namespace Ixrilia.Windows.Controls
 
             
 
+            // A box the list was open for before gives Tab back to focus navigation.
+            if (this._targetedTestBoxBase != null && this._targetedTestBoxBase != textBoxBase)
+                this._targetedTestBoxBase.AcceptsTab = false;
             this._targetedTestBoxBase = textBoxBase;
             // AcceptsTab lets Tab reach KeyDown as a key press for choosing an item instead of
             // moving focus; HideSmartSense turns it off again.
@@ -362,12 +365,13 @@ namespace Ixrilia.Windows.Controls
                     HideSmartSense(textBoxBase);
                     break;
                 case Keys.Back:
-                    // Reads the single character left of the caret, the one Backspace will delete.
-                    string backspaceString = GetTextFromCurrentCaret(textBoxBase, 0, -1);
+                    // At the start of the text Backspace deletes nothing.
+                    if (textBoxBase.SelectionStart == 0)
+                        break;
 
-                    //setting position of caret too...
-                    if(textBoxBase.Text.Length > textBoxBase.SelectionStart )
-                        textBoxBase.SelectionStart -= 1;
+                    // Reads the single character left of the caret, the one Backspace will delete.
+                    // The text box itself deletes it and moves the caret.
+                    string backspaceString = GetTextFromCurrentCaret(textBoxBase, 0, -1);
 
                     // Deleting the opening key itself closes the list.
                     if(IsValidSmartSenseKey(backspaceString))
