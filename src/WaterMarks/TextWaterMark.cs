@@ -53,7 +53,7 @@ namespace Ixrilia.Imaging.WaterMarks
             SolidBrush blackBrush = new SolidBrush(System.Drawing.Color.FromArgb(OpacityLevel, 0, 0, 0));
             SolidBrush semiTransBrush2 = new SolidBrush(System.Drawing.Color.FromArgb(OpacityLevel, color));
 
-            // measure image orientation and adjust font size; an adjusted font is this method's own
+            // measure image orientation and adjust font size; a font made for it is disposed below
             Font sourceFont = font;
             font = AdjustFontSize(sourceImage, grPhoto, watermarkText, font, position);
 
