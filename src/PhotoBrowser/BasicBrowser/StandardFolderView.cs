@@ -359,8 +359,8 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);
-            // Reselecting the current node raises no event, and SetFolder stores the node first so
-            // that path does not report it again.
+            // Reselecting the current node raises no event. SetFolder selects only its target, so
+            // a folder set in code is reported once, here.
             if (e.Node == this._currentSelectedNode)
                 return;
 
