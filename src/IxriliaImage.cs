@@ -194,7 +194,7 @@ namespace Ixrilia.Imaging
 
 		public void SetImagePropertyItem(StdExif stdExif, string value)
 		{
-			if (IsMedataSupported())
+			if (IsMetadataSupported())
 			{
 				ASCIIEncoding ascii = new ASCIIEncoding();
 				PropertyItem p = ExifMetadatas[stdExif].PropertyItem;
@@ -207,7 +207,7 @@ namespace Ixrilia.Imaging
 			}
 		}
 
-		public bool IsMedataSupported()
+		public bool IsMetadataSupported()
 		{
 			if (FileInfo.Extension.ToUpper() == ".BMP")
 			{
@@ -279,16 +279,16 @@ namespace Ixrilia.Imaging
 		internal void Rename(string imageFileName)
 		{
 			FileInfo oldFileInfo = FileInfo;
-			string newFileInfo = oldFileInfo.DirectoryName +
+			string newFileName = oldFileInfo.DirectoryName +
 								 Path.DirectorySeparatorChar +
 								 imageFileName;
 
 			// The open stream locks the file, so it must be released before File.Move.
 			ReleaseAllResources();
 
-			File.Move(oldFileInfo.FullName, newFileInfo);
+			File.Move(oldFileInfo.FullName, newFileName);
 
-			FileInfo = new FileInfo(newFileInfo);
+			FileInfo = new FileInfo(newFileName);
 
 			OnImageRenamed(new System.IO.RenamedEventArgs(WatcherChangeTypes.Renamed,
 														  FileInfo.DirectoryName,
@@ -370,9 +370,9 @@ namespace Ixrilia.Imaging
 		}
 		#endregion protected methods
 
-		internal void Rotate(float p)
+		internal void Rotate(float angle)
 		{
-			Image rotatedFullImage = ImageRotator.RotateImage(FullImage, p);
+			Image rotatedFullImage = ImageRotator.RotateImage(FullImage, angle);
 
 			ReleaseAllResources();
 

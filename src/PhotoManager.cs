@@ -32,7 +32,7 @@ namespace Ixrilia.Imaging
         private ProgressIndicator _indicator = new ProgressIndicator();
         private WatermarkSettingsUI _watermark = null;
 
-        private Rectangle _pictureBoxDefaultSize = new Rectangle();
+        private Rectangle _pictureBoxDefaultBounds = new Rectangle();
 
         private ComboBox _datetimeReplacementUI = null;
         private ComboBox _datetimeToReplacementUI = null;
@@ -49,7 +49,7 @@ namespace Ixrilia.Imaging
             InitToolbar();
             InitDateTimeReplacementUI();
             InitHelpSystem();
-            this._pictureBoxDefaultSize = this._thumbnailPicbox.Bounds;
+            this._pictureBoxDefaultBounds = this._thumbnailPicbox.Bounds;
         }
 
         private void InitHelpSystem() {
@@ -99,7 +99,7 @@ namespace Ixrilia.Imaging
             InitImageInfoPanel();
             InitToolbar();
             InitDateTimeReplacementUI();
-            this._pictureBoxDefaultSize = this._thumbnailPicbox.Bounds;
+            this._pictureBoxDefaultBounds = this._thumbnailPicbox.Bounds;
         }
         
 
@@ -285,7 +285,7 @@ namespace Ixrilia.Imaging
             this._titleTxt.Text = "Mixed";
             this._userCommentsTxt.Text = "Mixed";
             DateTime earliest = DateTime.MaxValue;
-            DateTime lastest = DateTime.MinValue;
+            DateTime latest = DateTime.MinValue;
             IxriliaImage image = null;
             ExifTagCollection imageMetadatas = null;
             string dateTimeOriginal;
@@ -314,13 +314,13 @@ namespace Ixrilia.Imaging
                         // first parsed date seeds both ends.
                         if (earliest == DateTime.MaxValue)
                             earliest = curTime;
-                        if (lastest == DateTime.MinValue)
-                            lastest = curTime;
+                        if (latest == DateTime.MinValue)
+                            latest = curTime;
 
                         if (earliest.CompareTo(curTime) > 0)
                             earliest = curTime;
-                        if (lastest.CompareTo(curTime) < 0)
-                            lastest = curTime;
+                        if (latest.CompareTo(curTime) < 0)
+                            latest = curTime;
                     }
                     catch
                     {
@@ -341,9 +341,9 @@ namespace Ixrilia.Imaging
                 this.HideDateTimeReplacementUI(this._datetimeReplacementUI);
             }
 
-            if (lastest == DateTime.MinValue)
+            if (latest == DateTime.MinValue)
             {
-                lastest = DateTime.Now;
+                latest = DateTime.Now;
                 this.ShowDateTimeReplacementUI(this._datetimeToReplacementUI, this._photoToDateTime);
             }
             else
@@ -352,9 +352,9 @@ namespace Ixrilia.Imaging
             }
 
             this._photoDateTime.Value = earliest;
-            this._photoToDateTime.Value = lastest;
+            this._photoToDateTime.Value = latest;
             this._initialEarliestPhoto = earliest;
-            this._initialLatestPhoto = lastest;
+            this._initialLatestPhoto = latest;
         }
 
         /// <summary>
@@ -364,11 +364,11 @@ namespace Ixrilia.Imaging
         private void HandleSingleImage(string baseDir, ListViewItem listViewItem)
         {
             this._thumbnailPicbox.Image = null;
-            this._thumbnailPicbox.Bounds = this._pictureBoxDefaultSize;
+            this._thumbnailPicbox.Bounds = this._pictureBoxDefaultBounds;
             this._selectedImages.Clear();
             this._toLbl.Visible = false;
             this._photoToDateTime.Visible = false;
-            this._thumbnailPicbox.Bounds = this._pictureBoxDefaultSize;
+            this._thumbnailPicbox.Bounds = this._pictureBoxDefaultBounds;
 
             IxriliaImage image = listViewItem.Tag as IxriliaImage;
 
@@ -381,19 +381,19 @@ namespace Ixrilia.Imaging
                 return;
 
             this._selectedImages.Add(listViewItem);
-            ExifTagCollection mgc = image.ExifMetadatas;
+            ExifTagCollection exifTags = image.ExifMetadatas;
 
             // An invalid image still counts as selected, so Apply acts on it, but the panel is not
             // filled.
             if (!image.ValidImage)
                 return;
 
-            string DateTimeOriginal = mgc[StdExif.DateTimeOriginal].Value;
-            if (!string.IsNullOrEmpty(DateTimeOriginal))
+            string dateTimeOriginal = exifTags[StdExif.DateTimeOriginal].Value;
+            if (!string.IsNullOrEmpty(dateTimeOriginal))
             {
                 try
                 {
-                    _photoDateTime.Value = DateTime.ParseExact(DateTimeOriginal, "yyyy:MM:dd HH:mm:ss", null);
+                    _photoDateTime.Value = DateTime.ParseExact(dateTimeOriginal, "yyyy:MM:dd HH:mm:ss", null);
                     HideDateTimeReplacementUI(_datetimeReplacementUI);
                 }
                 catch
@@ -408,15 +408,15 @@ namespace Ixrilia.Imaging
                 this.ShowDateTimeReplacementUI(this._datetimeReplacementUI, this._photoDateTime);
             }
 
-            this._titleTxt.Text = mgc[StdExif.ImageDescriptions].Value;
-            this._userCommentsTxt.Text = mgc[StdExif.UserComments].Value;
-            this._artistTxt.Text = mgc[StdExif.Artist].Value;
-            this._copyrightTxt.Text = mgc[StdExif.Copyright].Value;
-            this._apertureLbl.Text = string.IsNullOrEmpty(mgc[StdExif.FNumber].Value) ? "N/A" : mgc[StdExif.FNumber].Value;
-            this._shutterLbl.Text = string.IsNullOrEmpty(mgc[StdExif.ExposureTime].Value) ? "N/A" : mgc[StdExif.ExposureTime].Value;
-            this._isoLbl.Text = string.IsNullOrEmpty(mgc[StdExif.ISOSpeedRatings].Value) ? "N/A" : mgc[StdExif.ISOSpeedRatings].Value;
-            this._focalLengthLbl.Text = string.IsNullOrEmpty(mgc[StdExif.FocalLength].Value) ? "N/A" : mgc[StdExif.FocalLength].Value;
-            this._cameraModelLbl.Text = string.IsNullOrEmpty(mgc[StdExif.CameraModel].Value) ? "N/A" : mgc[StdExif.CameraModel].Value;
+            this._titleTxt.Text = exifTags[StdExif.ImageDescriptions].Value;
+            this._userCommentsTxt.Text = exifTags[StdExif.UserComments].Value;
+            this._artistTxt.Text = exifTags[StdExif.Artist].Value;
+            this._copyrightTxt.Text = exifTags[StdExif.Copyright].Value;
+            this._apertureLbl.Text = string.IsNullOrEmpty(exifTags[StdExif.FNumber].Value) ? "N/A" : exifTags[StdExif.FNumber].Value;
+            this._shutterLbl.Text = string.IsNullOrEmpty(exifTags[StdExif.ExposureTime].Value) ? "N/A" : exifTags[StdExif.ExposureTime].Value;
+            this._isoLbl.Text = string.IsNullOrEmpty(exifTags[StdExif.ISOSpeedRatings].Value) ? "N/A" : exifTags[StdExif.ISOSpeedRatings].Value;
+            this._focalLengthLbl.Text = string.IsNullOrEmpty(exifTags[StdExif.FocalLength].Value) ? "N/A" : exifTags[StdExif.FocalLength].Value;
+            this._cameraModelLbl.Text = string.IsNullOrEmpty(exifTags[StdExif.CameraModel].Value) ? "N/A" : exifTags[StdExif.CameraModel].Value;
             this._thumbnailPicbox.SizeMode = PictureBoxSizeMode.StretchImage;
             ImageHelper.FitImageToPictureBoxWithAspectRatio(image.Thumbnail, this._thumbnailPicbox);
             this._dimensionLbl.Text = image.FullImage.Width + " x " + image.FullImage.Height;
@@ -614,7 +614,7 @@ namespace Ixrilia.Imaging
                 // which may already be resized.
                 me.ExifTags = new ExifTagCollection(image); // need FullImage
                 textToWatermark = me.ResolveMetadataFormats(textToWatermark, null);
-                WatermarkPosition wartermarkPosition = tws.Position;
+                WatermarkPosition watermarkPosition = tws.Position;
 
                 Font font = tws.WatermarkFont;
                 TextWaterMark tw = new TextWaterMark(tws.PortraitWatermarkRatio,
@@ -622,7 +622,7 @@ namespace Ixrilia.Imaging
                     tws.HorizontalMarginRatio,
                     tws.VerticalMarginRatio);
                 tw.OpacityLevel = tws.OpacityLevel;
-                tw.WaterMarkImage(image, textToWatermark, font, tws.WatermarkColor, wartermarkPosition);
+                tw.WaterMarkImage(image, textToWatermark, font, tws.WatermarkColor, watermarkPosition);
             }
         }
 
@@ -958,8 +958,8 @@ namespace Ixrilia.Imaging
 
         private void checkUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CheckUpdateUI Check = new CheckUpdateUI();
-            Check.Show();
+            CheckUpdateUI checkUpdateUI = new CheckUpdateUI();
+            checkUpdateUI.Show();
         }
     }
 }

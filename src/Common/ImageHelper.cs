@@ -95,7 +95,7 @@ namespace Ixrilia.Imaging.Common
         /// Find the metadata type which belongs to ImageDescription exid id.
         /// This code returns 2 which is metadata type for ImageDescription
         /// <sample>
-        ///     short metadataType = ImageHelper.GetMetadataTypeofExifId(StdExif.ImageDescription);
+        ///     short metadataType = ImageHelper.GetMetadataTypeByExifId(StdExif.ImageDescriptions);
         /// </sample>
         /// </example>
         public static short GetMetadataTypeByExifId(StdExif exif)
@@ -136,10 +136,10 @@ namespace Ixrilia.Imaging.Common
             // Without an embedded thumbnail, one is scaled from the full image.
             if (contain == false) // standard jpeg image
             {
-                float LSRatio;
-                int thumbnlWidth = 0, thumbnlHeight = 0;
+                float landscapeToPortraitRatio;
+                int thumbnailWidth = 0, thumbnailHeight = 0;
                 float scalableRatio = 0;
-                ImageOrientation orientation = GetImageOrientation(img, out LSRatio);
+                ImageOrientation orientation = GetImageOrientation(img, out landscapeToPortraitRatio);
                 int largerDimension = img.Width >= img.Height ? img.Width : img.Height;
 
                 if (maxDimension > largerDimension)
@@ -152,22 +152,22 @@ namespace Ixrilia.Imaging.Common
                 {
                     scalableRatio = (float)maxDimension / img.Width;
 
-                    thumbnlWidth = (int)(img.Width * scalableRatio);
+                    thumbnailWidth = (int)(img.Width * scalableRatio);
                     // The other side is derived from the aspect ratio, e.g. 4000x3000 with max 200
                     // gives 200x150.
-                    thumbnlHeight = (int)(thumbnlWidth / LSRatio);
+                    thumbnailHeight = (int)(thumbnailWidth / landscapeToPortraitRatio);
                 }
                 else
                 {
                     scalableRatio = (float)maxDimension / img.Height;
 
-                    thumbnlHeight = (int)(img.Height * scalableRatio);
+                    thumbnailHeight = (int)(img.Height * scalableRatio);
                     // For portrait and square images the width comes from the height, e.g.
                     // 3000x4000 with max 200 gives 150x200.
-                    thumbnlWidth = (int)(thumbnlHeight / LSRatio);
+                    thumbnailWidth = (int)(thumbnailHeight / landscapeToPortraitRatio);
                 }
 
-                return img.GetThumbnailImage(thumbnlWidth, thumbnlHeight, new Image.GetThumbnailImageAbort(ThumbnailCallback), new System.IntPtr());
+                return img.GetThumbnailImage(thumbnailWidth, thumbnailHeight, new Image.GetThumbnailImageAbort(ThumbnailCallback), new System.IntPtr());
             }
             else
             {
@@ -282,7 +282,7 @@ namespace Ixrilia.Imaging.Common
         {
             Rectangle bestFitRect = clientBound;
 
-            float lstoPRatio = 0;
+            float landscapeToPortraitRatio = 0;
 
             if (image.Width < bestFitRect.Width && image.Height < bestFitRect.Height)
             {
@@ -290,7 +290,7 @@ namespace Ixrilia.Imaging.Common
             }
             else
             {
-                ImageOrientation orientation = GetImageOrientation(image, out lstoPRatio);
+                ImageOrientation orientation = GetImageOrientation(image, out landscapeToPortraitRatio);
 
                 if (orientation == ImageOrientation.Landscape)
                 {
@@ -298,19 +298,19 @@ namespace Ixrilia.Imaging.Common
                     // and the width is derived from it.
                     if ((double)image.Width / (double)image.Height < (double)bestFitRect.Width / (double)bestFitRect.Height)
                     {
-                        bestFitRect.Width = System.Convert.ToInt32(bestFitRect.Height * lstoPRatio);
+                        bestFitRect.Width = System.Convert.ToInt32(bestFitRect.Height * landscapeToPortraitRatio);
                     }
 
-                    bestFitRect.Height = System.Convert.ToInt32(bestFitRect.Width / lstoPRatio);
+                    bestFitRect.Height = System.Convert.ToInt32(bestFitRect.Width / landscapeToPortraitRatio);
                 }
                 else
                 {
                     if ((double)image.Height / (double)image.Width < (double)bestFitRect.Height / (double)bestFitRect.Width)
                     {
-                        bestFitRect.Height = System.Convert.ToInt32(bestFitRect.Width * lstoPRatio);
+                        bestFitRect.Height = System.Convert.ToInt32(bestFitRect.Width * landscapeToPortraitRatio);
                     }
 
-                    bestFitRect.Width = System.Convert.ToInt32(bestFitRect.Height / lstoPRatio);
+                    bestFitRect.Width = System.Convert.ToInt32(bestFitRect.Height / landscapeToPortraitRatio);
                 }
             }
 
@@ -335,8 +335,8 @@ namespace Ixrilia.Imaging.Common
         {
             Rectangle baseRect = bounds;
             Rectangle thumbnailRect = bounds;
-            Rectangle dropShadowRect = bounds;
-            Rectangle textDropedShadow = bounds;
+            Rectangle frameRect = bounds;
+            Rectangle shadowRect = bounds;
 
             SizeF textSize = gr.MeasureString(imageText, font);
 
@@ -366,15 +366,15 @@ namespace Ixrilia.Imaging.Common
 
             // The white frame extends 8 pixels around the thumbnail, and a black copy shifted by 2
             // pixels gives its shadow.
-            dropShadowRect = thumbnailRect;
-            dropShadowRect.Inflate(8, 8);
+            frameRect = thumbnailRect;
+            frameRect.Inflate(8, 8);
 
-            textDropedShadow = dropShadowRect;
-            textDropedShadow.Offset(2, 2);
+            shadowRect = frameRect;
+            shadowRect.Offset(2, 2);
 
-            gr.FillRectangle(Brushes.Black, textDropedShadow);
-            gr.FillRectangle(Brushes.White, dropShadowRect);
-            gr.DrawRectangle(Pens.DarkGray, dropShadowRect);
+            gr.FillRectangle(Brushes.Black, shadowRect);
+            gr.FillRectangle(Brushes.White, frameRect);
+            gr.DrawRectangle(Pens.DarkGray, frameRect);
 
             gr.DrawImage(thumb, thumbnailRect);
 
@@ -383,7 +383,7 @@ namespace Ixrilia.Imaging.Common
             textRect.Height = baseRect.Height;
             // The text is centered when it fits, and left-aligned at the cell edge otherwise.
             textRect.Location = new Point((int)(baseRect.Width > textSize.Width ? baseRect.Location.X + ((baseRect.Width - textSize.Width) / 2) : baseRect.Location.X),
-                dropShadowRect.Location.Y + dropShadowRect.Height + 2);
+                frameRect.Location.Y + frameRect.Height + 2);
 
             gr.DrawString(imageText, font, Brushes.Gray, textRect);
 
@@ -392,29 +392,29 @@ namespace Ixrilia.Imaging.Common
 
 
         /// <summary>
-        /// Get image orientation and lanscape to portrait ratio
+        /// Get image orientation and landscape to portrait ratio
         /// </summary>
         /// <param name="image">Target image</param>
-        /// <param name="lanscapeToPortraitRatio">Out variable for lanscape to portrait ratio</param>
+        /// <param name="landscapeToPortraitRatio">Out variable for landscape to portrait ratio</param>
         /// <returns>Returns its orientation like ImageOrientation</returns>
-        public static ImageOrientation GetImageOrientation(Image image, out float lanscapeToPortraitRatio)
+        public static ImageOrientation GetImageOrientation(Image image, out float landscapeToPortraitRatio)
         {
             if (image.Width > image.Height)
             {
                 // landscaped
-                lanscapeToPortraitRatio = (float)image.Width / (float)image.Height;
+                landscapeToPortraitRatio = (float)image.Width / (float)image.Height;
 
                 return ImageOrientation.Landscape;
             }
             else if (image.Width < image.Height)
             {
-                lanscapeToPortraitRatio = (float)image.Height / (float)image.Width;
+                landscapeToPortraitRatio = (float)image.Height / (float)image.Width;
                 return ImageOrientation.Portrait;
             }
             else
             {
                 // A square image gives a ratio of 1.
-                lanscapeToPortraitRatio = 1.0F;
+                landscapeToPortraitRatio = 1.0F;
                 return ImageOrientation.Square;
             }
         }
@@ -422,17 +422,17 @@ namespace Ixrilia.Imaging.Common
         /// <summary>
         /// Populate smart sense list with variables
         /// </summary>
-        /// <param name="intelli">SmartSenseList target</param>
+        /// <param name="smartSenseList">SmartSenseList target</param>
         /// <param name="e">SmartSenseEventArgs</param>
-        public static void PopulateIntellisenseList(SmartSenseList intelli, SmartSenseEventArgs e)
+        public static void PopulateIntellisenseList(SmartSenseList smartSenseList, SmartSenseEventArgs e)
         {
-            intelli.Items.Clear();
+            smartSenseList.Items.Clear();
 
             // The field list is offered only right after "${EXIF" is typed; for any other text the
             // list stays empty.
             if (e.FullTextFromCurrentCaret.EndsWith("${EXIF"))
             {
-                intelli.Items.AddRange(new object[] {"ImageDescription", "Model", "Make", "Artist", "Copyright",
+                smartSenseList.Items.AddRange(new object[] {"ImageDescription", "Model", "Make", "Artist", "Copyright",
                 "DateTimeOriginal","ApertureValue", "ExposureTime", "FocalLength", "ExposureMode", "WhiteBalance", "ISOSpeedRatings",
                 "UserComment"});
             }

@@ -129,12 +129,12 @@ namespace Ixrilia.Imaging.PhotoBrowser
         /// Panel2 holds one view at a time. Clear removes the old view without disposing it, so
         /// both views can be swapped back and forth.
         /// </summary>
-        private void ReplacePhotoView(Control _photoView)
+        private void ReplacePhotoView(Control photoView)
         {
-            _photoView.Dock = DockStyle.Fill;
+            photoView.Dock = DockStyle.Fill;
             _splitContainer.Panel2.Controls.Clear();
-            _splitContainer.Panel2.Controls.Add(_photoView);
-            _photoView.Focus();
+            _splitContainer.Panel2.Controls.Add(photoView);
+            photoView.Focus();
         }
     }
 }

@@ -35,12 +35,12 @@ namespace Ixrilia.Imaging.WaterMarks
         {
             if (!System.IO.File.Exists(watermarkImagePath))
                 return;
-            float lanscapeToPortraitRatio;
-            ImageOrientation orientation = ImageHelper.GetImageOrientation(sourceImage, out lanscapeToPortraitRatio);
+            float landscapeToPortraitRatio;
+            ImageOrientation orientation = ImageHelper.GetImageOrientation(sourceImage, out landscapeToPortraitRatio);
 
             // A negative landscape ratio is derived from the portrait ratio, as TextWaterMark does.
             if (this.LandscapeMarkingRatio < 0.0)
-                this.LandscapeMarkingRatio = this.PortraitMarkingRatio / lanscapeToPortraitRatio;
+                this.LandscapeMarkingRatio = this.PortraitMarkingRatio / landscapeToPortraitRatio;
 
             double widthRatio = orientation == ImageOrientation.Portrait ? this.PortraitMarkingRatio : this.LandscapeMarkingRatio;
 

@@ -51,7 +51,7 @@ namespace Ixrilia.Imaging.WaterMarks
             grPhoto.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             grPhoto.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             SolidBrush blackBrush = new SolidBrush(System.Drawing.Color.FromArgb(OpacityLevel, 0, 0, 0));
-            SolidBrush semiTransBrush2 = new SolidBrush(System.Drawing.Color.FromArgb(OpacityLevel, color));
+            SolidBrush semiTransBrush = new SolidBrush(System.Drawing.Color.FromArgb(OpacityLevel, color));
 
             // measure image orientation and adjust font size; a font made for it is disposed below
             Font sourceFont = font;
@@ -89,12 +89,12 @@ namespace Ixrilia.Imaging.WaterMarks
             grPhoto.DrawString(watermarkText, font, blackBrush, 0, 0);
             // The offset returns to the origin so the colored text is drawn over the shadow.
             grPhoto.TranslateTransform(-2, -2);
-            grPhoto.DrawString(watermarkText, font, semiTransBrush2, 0, 0);
+            grPhoto.DrawString(watermarkText, font, semiTransBrush, 0, 0);
 
             grPhoto.Dispose();
             grPhoto = null;
             blackBrush.Dispose();
-            semiTransBrush2.Dispose();
+            semiTransBrush.Dispose();
             if (font != sourceFont)
                 font.Dispose();
 
@@ -117,8 +117,8 @@ namespace Ixrilia.Imaging.WaterMarks
         /// <returns></returns>
         private Font AdjustFontSize(Image sourceImage, Graphics grPhoto, String watermarkText, Font font, WatermarkPosition position)
         {
-            float lanscapeToPortraitRatio;
-            ImageOrientation orientation = ImageHelper.GetImageOrientation(sourceImage, out lanscapeToPortraitRatio);
+            float landscapeToPortraitRatio;
+            ImageOrientation orientation = ImageHelper.GetImageOrientation(sourceImage, out landscapeToPortraitRatio);
             // Each step's font replaces the one before; all but the caller's font are disposed.
             Font sourceFont = font, stepFont;
 
@@ -127,7 +127,7 @@ namespace Ixrilia.Imaging.WaterMarks
             // 1600x1200 image the portrait ratio 0.6 becomes 0.6 / 1.333 = 0.45. The derived value
             // is stored, so later calls keep it.
             if (this.LandscapeMarkingRatio < 0.0)
-                LandscapeMarkingRatio = PortraitMarkingRatio / lanscapeToPortraitRatio;
+                LandscapeMarkingRatio = PortraitMarkingRatio / landscapeToPortraitRatio;
 
 
             SizeF sizef = grPhoto.MeasureString(watermarkText, font);

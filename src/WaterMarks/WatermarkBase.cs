@@ -17,7 +17,7 @@ namespace Ixrilia.Imaging.WaterMarks
         /// <summary>
         /// Fraction of the image width the mark takes in portrait images.
         /// </summary>
-        private double _potraitMarkingRatio = 0.5;
+        private double _portraitMarkingRatio = 0.5;
         /// <summary>
         /// A negative value means "not set yet"; the first CalculateDrawingPoint call derives it
         /// from the portrait ratio and keeps it for later calls.
@@ -68,11 +68,11 @@ namespace Ixrilia.Imaging.WaterMarks
         {
             get 
             { 
-                return _potraitMarkingRatio; 
+                return _portraitMarkingRatio; 
             }
             set 
             { 
-                _potraitMarkingRatio = value; 
+                _portraitMarkingRatio = value; 
             }
         }
 
@@ -104,15 +104,15 @@ namespace Ixrilia.Imaging.WaterMarks
             double markingHorizontalMargin = imageWidth * HorizontalMarginRatio;
 
             PointF point = new PointF();
-            float radio;
+            float ratio;
 
-            ImageOrientation orientation = ImageHelper.GetImageOrientation(sourceImage, out radio);
+            ImageOrientation orientation = ImageHelper.GetImageOrientation(sourceImage, out ratio);
 
             // Computed once from the first image's orientation ratio, then reused for every later
             // image, whatever its shape.
             if ( _landscapeMarkingRatio < 0 )
             {
-                _landscapeMarkingRatio = _potraitMarkingRatio / radio;
+                _landscapeMarkingRatio = _portraitMarkingRatio / ratio;
             }
             
             if (position == WatermarkPosition.BottomRight)
@@ -120,7 +120,7 @@ namespace Ixrilia.Imaging.WaterMarks
                 // Example: height 3000, margin 30, mark height 100 gives Y = 2870.
                 point.Y = (float)(imageHeight - markingVerticalMargin - markingHeight);
                 if (orientation == ImageOrientation.Portrait)
-                    point.X = (float)(imageWidth - imageWidth * _potraitMarkingRatio - markingHorizontalMargin);
+                    point.X = (float)(imageWidth - imageWidth * _portraitMarkingRatio - markingHorizontalMargin);
                 else
                     point.X = (float)(imageWidth - imageWidth * _landscapeMarkingRatio - markingHorizontalMargin);
             }
@@ -128,7 +128,7 @@ namespace Ixrilia.Imaging.WaterMarks
             {
                 point.Y = (float)(imageHeight - markingVerticalMargin - markingHeight);
                 if (orientation == ImageOrientation.Portrait)
-                    point.X = (float)(imageWidth - imageWidth / 2 - imageWidth * _potraitMarkingRatio / 2);
+                    point.X = (float)(imageWidth - imageWidth / 2 - imageWidth * _portraitMarkingRatio / 2);
                 else
                     point.X = (float)(imageWidth - imageWidth / 2 - imageWidth * _landscapeMarkingRatio / 2);
             }
@@ -142,7 +142,7 @@ namespace Ixrilia.Imaging.WaterMarks
                 // Vertical centre: height 3000, mark height 100 gives Y = 1450.
                 point.Y = (float)(imageHeight - imageHeight / 2 - markingHeight / 2);
                 if (orientation == ImageOrientation.Portrait)
-                    point.X = (float)(imageWidth - imageWidth / 2 - imageWidth * _potraitMarkingRatio / 2);
+                    point.X = (float)(imageWidth - imageWidth / 2 - imageWidth * _portraitMarkingRatio / 2);
                 else
                     point.X = (float)(imageWidth - imageWidth / 2 - imageWidth * _landscapeMarkingRatio / 2);
             }
@@ -155,7 +155,7 @@ namespace Ixrilia.Imaging.WaterMarks
             {
                 point.Y = (float)markingVerticalMargin;
                 if (orientation == ImageOrientation.Portrait)
-                    point.X = (float)(imageWidth - imageWidth / 2 - imageWidth * _potraitMarkingRatio / 2);
+                    point.X = (float)(imageWidth - imageWidth / 2 - imageWidth * _portraitMarkingRatio / 2);
                 else
                     point.X = (float)(imageWidth - imageWidth / 2 - imageWidth * _landscapeMarkingRatio / 2);
             }
@@ -163,7 +163,7 @@ namespace Ixrilia.Imaging.WaterMarks
             {
                 point.Y = (float)markingVerticalMargin;
                 if (orientation == ImageOrientation.Portrait)
-                    point.X = (float)(imageWidth - imageWidth * _potraitMarkingRatio - markingHorizontalMargin);
+                    point.X = (float)(imageWidth - imageWidth * _portraitMarkingRatio - markingHorizontalMargin);
                 else
                     point.X = (float)(imageWidth - imageWidth * _landscapeMarkingRatio - markingHorizontalMargin);
             }
@@ -172,7 +172,7 @@ namespace Ixrilia.Imaging.WaterMarks
                 // Places the mark along the diagonal from the bottom-left corner. With a 4000 x
                 // 3000 image the diagonal is 5000 and the ratio 0.5 gives markingLength 1250.
                 float diagonalLength = (float)Math.Sqrt(Math.Pow((double)imageWidth, 2) + Math.Pow((double)imageHeight, 2));
-                float markingLength = (float)(diagonalLength - diagonalLength / 2 - diagonalLength * _potraitMarkingRatio / 2);
+                float markingLength = (float)(diagonalLength - diagonalLength / 2 - diagonalLength * _portraitMarkingRatio / 2);
                 float heightWidthRatio = (float)imageHeight / (float)imageWidth;
 
                 // heightWidthRatio is 0.75 here, so X is 1000 and Y = 3000 - 0.75 * 1000 = 2250,

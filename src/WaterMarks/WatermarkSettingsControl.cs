@@ -340,23 +340,23 @@ namespace Ixrilia.Imaging.WaterMarks
         /// </summary>
         private void BindTextWatermarkSettings(ComboBox comboBox)
         {
-            TextWatermarkSettings selectedTextWatermarkSeting = comboBox.SelectedItem as TextWatermarkSettings;
+            TextWatermarkSettings selectedTextWatermarkSettings = comboBox.SelectedItem as TextWatermarkSettings;
             _textWatermarkPortraitRatioTrackbar.DataBindings.Clear();
-            this._textWatermarkPortraitRatioTrackbar.DataBindings.Add("Value", selectedTextWatermarkSeting, "PortraitWatermarkPercentage", false, DataSourceUpdateMode.OnPropertyChanged);
+            this._textWatermarkPortraitRatioTrackbar.DataBindings.Add("Value", selectedTextWatermarkSettings, "PortraitWatermarkPercentage", false, DataSourceUpdateMode.OnPropertyChanged);
             this._textWatermarkHMarginTrackbar.DataBindings.Clear();
-            this._textWatermarkHMarginTrackbar.DataBindings.Add("Value", selectedTextWatermarkSeting, "HorizontalMarginPercentage", false, DataSourceUpdateMode.OnPropertyChanged);
+            this._textWatermarkHMarginTrackbar.DataBindings.Add("Value", selectedTextWatermarkSettings, "HorizontalMarginPercentage", false, DataSourceUpdateMode.OnPropertyChanged);
             this._textWatermarkVMarginTrackbar.DataBindings.Clear();
-            this._textWatermarkVMarginTrackbar.DataBindings.Add("Value", selectedTextWatermarkSeting, "VerticalMarginPercentage", false, DataSourceUpdateMode.OnPropertyChanged);
+            this._textWatermarkVMarginTrackbar.DataBindings.Add("Value", selectedTextWatermarkSettings, "VerticalMarginPercentage", false, DataSourceUpdateMode.OnPropertyChanged);
             this._textWatermarkActiveCbox.DataBindings.Clear();
-            this._textWatermarkActiveCbox.DataBindings.Add("Checked", selectedTextWatermarkSeting, "Active", false, DataSourceUpdateMode.OnPropertyChanged);
+            this._textWatermarkActiveCbox.DataBindings.Add("Checked", selectedTextWatermarkSettings, "Active", false, DataSourceUpdateMode.OnPropertyChanged);
             this._textWatermarkPositionsCombo.DataBindings.Clear();
-            this._textWatermarkPositionsCombo.DataBindings.Add("SelectedItem", selectedTextWatermarkSeting, "Position", false, DataSourceUpdateMode.OnPropertyChanged);
+            this._textWatermarkPositionsCombo.DataBindings.Add("SelectedItem", selectedTextWatermarkSettings, "Position", false, DataSourceUpdateMode.OnPropertyChanged);
             this._prependCopyrightsCbox.DataBindings.Clear();
-            this._prependCopyrightsCbox.DataBindings.Add("Checked", selectedTextWatermarkSeting, "PrependCopyrights", false, DataSourceUpdateMode.OnPropertyChanged);
+            this._prependCopyrightsCbox.DataBindings.Add("Checked", selectedTextWatermarkSettings, "PrependCopyrights", false, DataSourceUpdateMode.OnPropertyChanged);
             this._watermarkText.DataBindings.Clear();
-            this._watermarkText.DataBindings.Add("Text", selectedTextWatermarkSeting, "WatermarkText", false, DataSourceUpdateMode.OnPropertyChanged);
+            this._watermarkText.DataBindings.Add("Text", selectedTextWatermarkSettings, "WatermarkText", false, DataSourceUpdateMode.OnPropertyChanged);
             this._textWatermarkOpacityTrackbar.DataBindings.Clear();
-            this._textWatermarkOpacityTrackbar.DataBindings.Add("Value", selectedTextWatermarkSeting, "OpacityLevel", true, DataSourceUpdateMode.OnPropertyChanged, null,"###");
+            this._textWatermarkOpacityTrackbar.DataBindings.Add("Value", selectedTextWatermarkSettings, "OpacityLevel", true, DataSourceUpdateMode.OnPropertyChanged, null,"###");
         }
 
         private void WatermarkPositionsCombo_SelectedIndexChanged(Object sender, EventArgs e)
@@ -387,7 +387,7 @@ namespace Ixrilia.Imaging.WaterMarks
         }
 
         #endregion
-        #region Seetings Load/Save
+        #region Settings Load/Save
 
         private void SaveImageWatermarkSettings()
         {

@@ -229,16 +229,16 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
 
 
         /// <summary>
-        /// Find subnode of the node named as "p"
+        /// Find subnode of the node named folderName
         /// </summary>
         /// <param name="currentSearchNode">Node which search for subnode</param>
-        /// <param name="p">Subnode name</param>
+        /// <param name="folderName">Subnode name</param>
         /// <returns>TreeNode found or null</returns>
-        private TreeNode FindSubNode(TreeNode currentSearchNode, string p)
+        private TreeNode FindSubNode(TreeNode currentSearchNode, string folderName)
         {
             foreach (TreeNode node in currentSearchNode.Nodes)
             {
-                if (node.Text == p)
+                if (node.Text == folderName)
                     return node;
             }
 

@@ -11,22 +11,22 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
         public StandardPhotoThumbnailView()
         {
             InitImageList();
-            InitPhotoTreeView();
+            InitPhotoListView();
         }
 
         private void InitImageList()
         {
-            ImageList _thumbnailImageList = new ImageList();
-            _thumbnailImageList.ImageSize = new Size(48, 48);
-            _thumbnailImageList.ColorDepth = ColorDepth.Depth32Bit;
+            ImageList thumbnailImageList = new ImageList();
+            thumbnailImageList.ImageSize = new Size(48, 48);
+            thumbnailImageList.ColorDepth = ColorDepth.Depth32Bit;
 
             // Every item gets the same icon; real thumbnails are painted in OnDrawItem.
-            _thumbnailImageList.Images.Add("Jpeg", Ixrilia.Imaging.Properties.Resources.Windows_7_Jpeg);
+            thumbnailImageList.Images.Add("Jpeg", Ixrilia.Imaging.Properties.Resources.Windows_7_Jpeg);
 
-            LargeImageList = _thumbnailImageList;
+            LargeImageList = thumbnailImageList;
         }
 
-        private void InitPhotoTreeView()
+        private void InitPhotoListView()
         {            
             View = View.Tile;
             OwnerDraw = true;
@@ -45,7 +45,7 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
 
             if (Common.FileHelper.IsSupportedImageEncodingFormat(e.Item.Text))
             {
-                IxriliaImage thumbnail = e.Item.Tag as IxriliaImage;
+                IxriliaImage image = e.Item.Tag as IxriliaImage;
 
                 /////////////////////////////
                 //Highlight while selected //
@@ -62,7 +62,7 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
 
                 // A new Font is created on every paint, and disposed once the item is drawn.
                 Font font = new Font("Verdana", 7, FontStyle.Regular);
-                Common.ImageHelper.FitImageThumbnailToBoundWithAspectRatio(thumbnail, thumbnail.FileInfo.Name, font, e.Graphics, e.Bounds);
+                Common.ImageHelper.FitImageThumbnailToBoundWithAspectRatio(image, image.FileInfo.Name, font, e.Graphics, e.Bounds);
                 font.Dispose();
             }
             else

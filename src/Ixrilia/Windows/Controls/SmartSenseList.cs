@@ -19,7 +19,7 @@ namespace Ixrilia.Windows.Controls
         //maps textboxes to the parent form
         private Dictionary<TextBoxBase, Form> _textBoxToFormMap = new Dictionary<TextBoxBase, Form>();
         private Dictionary<Keys, char> _smartSenseKeys = new Dictionary<Keys, char>();
-        private TextBoxBase _targetedTestBoxBase = null;
+        private TextBoxBase _targetedTextBoxBase = null;
         private Form _container = null;
 
         /// <summary>
@@ -45,8 +45,8 @@ namespace Ixrilia.Windows.Controls
         protected override void OnDoubleClick(EventArgs e)
         {
             // SelectedItem is null if nothing is selected, which throws here.
-            InserSmartSenseText(this._targetedTestBoxBase, SelectedItem.ToString());
-            HideSmartSense(this._targetedTestBoxBase);
+            InsertSmartSenseText(this._targetedTextBoxBase, SelectedItem.ToString());
+            HideSmartSense(this._targetedTextBoxBase);
             base.OnDoubleClick(e);
         }
 
@@ -56,7 +56,7 @@ namespace Ixrilia.Windows.Controls
             base.OnClick(e);
             // Clicking moves focus to the list, so it is handed back to the text box to keep
             // typing and key handling there.
-            FocusTextBox(this._targetedTestBoxBase);
+            FocusTextBox(this._targetedTextBoxBase);
         }
 
         #region Public Properties
@@ -91,9 +91,9 @@ namespace Ixrilia.Windows.Controls
             TextBoxBase source = sender as TextBoxBase;
             // Only the box currently showing the list closes it; other boxes being destroyed leave
             // it alone.
-            if (source == _targetedTestBoxBase)
+            if (source == _targetedTextBoxBase)
             {
-                HideSmartSense(_targetedTestBoxBase);
+                HideSmartSense(_targetedTextBoxBase);
             }
         }
 
@@ -101,15 +101,15 @@ namespace Ixrilia.Windows.Controls
         {
             Form source = sender as Form;
 
-            if (_targetedTestBoxBase == null)
+            if (_targetedTextBoxBase == null)
                 return;
 
-            if (_textBoxToFormMap[this._targetedTestBoxBase] == source)
+            if (_textBoxToFormMap[this._targetedTextBoxBase] == source)
             {
                 // Hiding then showing recomputes the screen position so the container follows the
                 // moved form.
-                HideSmartSense(this._targetedTestBoxBase);
-                ShowSmartSense(this._targetedTestBoxBase);
+                HideSmartSense(this._targetedTextBoxBase);
+                ShowSmartSense(this._targetedTextBoxBase);
             }
         }
 
@@ -118,17 +118,17 @@ namespace Ixrilia.Windows.Controls
 
             Form source = sender as Form;
 
-            if (_targetedTestBoxBase == null)
+            if (_targetedTextBoxBase == null)
                 return;
 
-            if (_textBoxToFormMap[this._targetedTestBoxBase] == source)
+            if (_textBoxToFormMap[this._targetedTextBoxBase] == source)
             {
                 // A minimized form hides the list; any other resize shows it again at the new
                 // position.
                 if (source.WindowState == FormWindowState.Minimized)
-                    HideSmartSense(this._targetedTestBoxBase);
+                    HideSmartSense(this._targetedTextBoxBase);
                 else
-                    ShowSmartSense(this._targetedTestBoxBase);
+                    ShowSmartSense(this._targetedTextBoxBase);
             }
         }
 
@@ -198,12 +198,12 @@ namespace Ixrilia.Windows.Controls
             
 
             // A box the list was open for before gives Tab back to focus navigation.
-            if (this._targetedTestBoxBase != null && this._targetedTestBoxBase != textBoxBase)
-                this._targetedTestBoxBase.AcceptsTab = false;
-            this._targetedTestBoxBase = textBoxBase;
+            if (this._targetedTextBoxBase != null && this._targetedTextBoxBase != textBoxBase)
+                this._targetedTextBoxBase.AcceptsTab = false;
+            this._targetedTextBoxBase = textBoxBase;
             // AcceptsTab lets Tab reach KeyDown as a key press for choosing an item instead of
             // moving focus; HideSmartSense turns it off again.
-            this._targetedTestBoxBase.AcceptsTab = true;
+            this._targetedTextBoxBase.AcceptsTab = true;
             Point pt = this.GetShowingLocation(textBoxBase);
             // 25 extra pixels leave room for the border and a vertical scroll bar.
             Size size = new Size(maxwidth+25, height);
@@ -220,7 +220,7 @@ namespace Ixrilia.Windows.Controls
 
             OnSmartSenseOpened();
 
-            FocusTextBox(this._targetedTestBoxBase);
+            FocusTextBox(this._targetedTextBoxBase);
         }
 
         private void FocusTextBox(TextBoxBase textbox)
@@ -245,7 +245,7 @@ namespace Ixrilia.Windows.Controls
             // Restores normal Tab navigation for the text box.
             textBoxBase.AcceptsTab = false;
 
-            this._targetedTestBoxBase = null;
+            this._targetedTextBoxBase = null;
         }
 
         #endregion
@@ -261,8 +261,8 @@ namespace Ixrilia.Windows.Controls
             {
                 // Converts from text-box coordinates to screen coordinates because the container
                 // is a separate form placed in screen space.
-                Point j = parent.PointToScreen(textBoxBase.Location);
-                p = new Point(p.X + j.X, p.Y + j.Y);
+                Point parentScreenLocation = parent.PointToScreen(textBoxBase.Location);
+                p = new Point(p.X + parentScreenLocation.X, p.Y + parentScreenLocation.Y);
             }
 
 
@@ -345,7 +345,7 @@ namespace Ixrilia.Windows.Controls
                     e.Handled = true;
                     break;
                 case Keys.Tab:
-                    InserSmartSenseText(textBoxBase, this.SelectedItem.ToString());
+                    InsertSmartSenseText(textBoxBase, this.SelectedItem.ToString());
                     HideSmartSense(textBoxBase);
                     e.Handled = true;
                     // Suppressing the key press keeps the Tab or newline out of the text after
@@ -353,7 +353,7 @@ namespace Ixrilia.Windows.Controls
                     e.SuppressKeyPress = true;
                     break;
                 case Keys.Enter:
-                    InserSmartSenseText(textBoxBase, this.SelectedItem.ToString());
+                    InsertSmartSenseText(textBoxBase, this.SelectedItem.ToString());
                     HideSmartSense(textBoxBase);
                     e.Handled = true;
                     e.SuppressKeyPress = true;
@@ -410,13 +410,13 @@ namespace Ixrilia.Windows.Controls
         }
         #endregion
 
-        private void InserSmartSenseText(TextBoxBase textBoxBase, string p)
+        private void InsertSmartSenseText(TextBoxBase textBoxBase, string text)
         {
             int curPos = textBoxBase.SelectionStart;
             // Replacing Text resets the caret, so the old position is saved and moved past the
             // inserted text.
-            textBoxBase.Text = textBoxBase.Text.Insert(textBoxBase.SelectionStart, p);
-            textBoxBase.SelectionStart = curPos + p.Length; //move to end of inserted string
+            textBoxBase.Text = textBoxBase.Text.Insert(textBoxBase.SelectionStart, text);
+            textBoxBase.SelectionStart = curPos + text.Length; //move to end of inserted string
             textBoxBase.ScrollToCaret();
         }
 
@@ -452,14 +452,14 @@ namespace Ixrilia.Windows.Controls
 
         #endregion
 
-        protected void OnSmartSenseOpening(SmartSenseEventArgs SmartSenseEventArgs)
+        protected void OnSmartSenseOpening(SmartSenseEventArgs e)
         {
-            if (this.SmartSenseOpening != null) this.SmartSenseOpening(this, SmartSenseEventArgs);
+            if (this.SmartSenseOpening != null) this.SmartSenseOpening(this, e);
         }
 
-        protected void OnSmartSenseClosing(SmartSenseEventArgs SmartSenseEventArgs)
+        protected void OnSmartSenseClosing(SmartSenseEventArgs e)
         {
-            if (this.SmartSenseClosing != null) this.SmartSenseClosing(this, SmartSenseEventArgs);
+            if (this.SmartSenseClosing != null) this.SmartSenseClosing(this, e);
         }
 
         protected void OnSmartSenseOpened()
