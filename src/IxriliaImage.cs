@@ -229,7 +229,6 @@ namespace Ixrilia.Imaging
 
 		public void Save(string fileName, EncoderParameters encodingParams)
 		{
-			string destFileName = fileName;
 			// The image is written to a temporary file first because the open source stream locks
 			// the destination file. Setting FileInfo to null releases that lock before the delete
 			// and the move.
@@ -247,15 +246,15 @@ namespace Ixrilia.Imaging
 
 			FileInfo = null;
 
-			if (File.Exists(destFileName))
-				File.Delete(destFileName);
+			if (File.Exists(fileName))
+				File.Delete(fileName);
 
-			if (!Directory.Exists(Path.GetDirectoryName(destFileName)))
-				Directory.CreateDirectory(Path.GetDirectoryName(destFileName));
+			if (!Directory.Exists(Path.GetDirectoryName(fileName)))
+				Directory.CreateDirectory(Path.GetDirectoryName(fileName));
 
-			File.Move(tempFileName, destFileName);
+			File.Move(tempFileName, fileName);
 
-			FileInfo = new FileInfo(destFileName);
+			FileInfo = new FileInfo(fileName);
 		}
 
 		public void Save(Image image, EncoderParameters encodingParams)

@@ -74,7 +74,7 @@ namespace Ixrilia.Imaging
 
             string formattedStr = string.Empty;
 
-            if (tag.Id == ((long)StdExif.DateTimeOriginal))
+            if (tag.Id == (int)StdExif.DateTimeOriginal)
             {
                 // Recorded date text must be exactly "yyyy:MM:dd HH:mm:ss"; anything else throws
                 // FormatException.

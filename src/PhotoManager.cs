@@ -193,8 +193,7 @@ namespace Ixrilia.Imaging
                 else
                     ci = _photoBrowser.ThumbnailView.Items[0].Tag as IxriliaImage;
 
-                Image preview = ImageResizer.ResizeImage(ci.FullImage, 800.00 / ci.FullImage.Width, true);
-                return preview;
+                return ImageResizer.ResizeImage(ci.FullImage, 800.00 / ci.FullImage.Width, true);
             }
         }
 
@@ -368,7 +367,6 @@ namespace Ixrilia.Imaging
             this._selectedImages.Clear();
             this._toLbl.Visible = false;
             this._photoToDateTime.Visible = false;
-            this._thumbnailPicbox.Bounds = this._pictureBoxDefaultBounds;
 
             IxriliaImage image = listViewItem.Tag as IxriliaImage;
 
@@ -431,7 +429,6 @@ namespace Ixrilia.Imaging
         private void ApplyImage(ListViewItem item, bool batchMode)
         {
             IxriliaImage cimage = item.Tag as IxriliaImage;
-            Image image = cimage.FullImage;
 
             // The "to" picker is visible only for a multi-photo selection. In that case each photo
             // is shifted by the common offset. For a single photo the picker value is written as
@@ -440,21 +437,18 @@ namespace Ixrilia.Imaging
             {
                 if (this._photoToDateTime.Visible)
                 {
+                    string originalDateTime = cimage.ExifMetadatas[StdExif.DateTimeOriginal].Value;
+                    // A photo with no taken-date is left without one, so a batch shift never
+                    // invents a date; one whose date does not parse keeps it as it is.
+                    if (!string.IsNullOrEmpty(originalDateTime))
                     {
-                        // change originaldatetime
-                        string originalDateTime = cimage.ExifMetadatas[StdExif.DateTimeOriginal].Value;
-                        // A photo with no taken-date is left without one, so a batch shift never
-                        // invents a date; one whose date does not parse keeps it as it is.
-                        if (!string.IsNullOrEmpty(originalDateTime))
+                        try
                         {
-                            try
-                            {
-                                originalDateTime = GetNewOffsetDateTime(cimage.ExifMetadatas[StdExif.DateTimeOriginal]).ToString("yyyy:MM:dd HH:mm:ss");
-                                cimage.SetImagePropertyItem(StdExif.DateTimeOriginal, originalDateTime);
-                            }
-                            catch (FormatException)
-                            {
-                            }
+                            originalDateTime = GetNewOffsetDateTime(cimage.ExifMetadatas[StdExif.DateTimeOriginal]).ToString("yyyy:MM:dd HH:mm:ss");
+                            cimage.SetImagePropertyItem(StdExif.DateTimeOriginal, originalDateTime);
+                        }
+                        catch (FormatException)
+                        {
                         }
                     }
                 }
@@ -732,8 +726,7 @@ namespace Ixrilia.Imaging
         #region UI EVENT HANDLERS
         private void WatermarkBtn_Click(object sender, EventArgs e)
         {
-            Image img = this.GetPreviewSampleImage();
-            this._watermark.WatermarkSettings.PreviewSampleImage = img;
+            this._watermark.WatermarkSettings.PreviewSampleImage = this.GetPreviewSampleImage();
             this._watermark.ShowDialog();
         }
 
@@ -871,8 +864,7 @@ namespace Ixrilia.Imaging
 
         private void watermarkSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Image img = this.GetPreviewSampleImage();
-            this._watermark.WatermarkSettings.PreviewSampleImage = img;
+            this._watermark.WatermarkSettings.PreviewSampleImage = this.GetPreviewSampleImage();
             this._watermark.ShowDialog();
         }
 

@@ -167,7 +167,7 @@ namespace Ixrilia.Imaging.Common
                     thumbnailWidth = (int)(thumbnailHeight / landscapeToPortraitRatio);
                 }
 
-                return img.GetThumbnailImage(thumbnailWidth, thumbnailHeight, new Image.GetThumbnailImageAbort(ThumbnailCallback), new System.IntPtr());
+                return img.GetThumbnailImage(thumbnailWidth, thumbnailHeight, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
             }
             else
             {
@@ -233,11 +233,6 @@ namespace Ixrilia.Imaging.Common
         /// <param name="box">Target picture box</param>
         public static void FitImageToPictureBoxWithAspectRatio(Image image, PictureBox box)
         {
-            
-            Rectangle defaultRect = box.Bounds;
-
-            double imageRatio = (double)image.Width / (double)image.Height;
-            
             Rectangle bestFitRect = box.Bounds;
             if (image.Width < bestFitRect.Width && image.Height < bestFitRect.Height)
             {
@@ -248,7 +243,7 @@ namespace Ixrilia.Imaging.Common
                 // Capping at 1 keeps small images at their own size; large ones shrink to the
                 // tighter of the two box ratios.
                 double resizeRatio =
-                    Math.Min(1d, Math.Min(((double)bestFitRect.Width / (double)image.Width), ((double)bestFitRect.Height / (double)image.Height)));
+                    Math.Min(1d, Math.Min(((double)bestFitRect.Width / image.Width), ((double)bestFitRect.Height / image.Height)));
 
                 bestFitRect.Width = System.Convert.ToInt32(image.Width * resizeRatio);
                 bestFitRect.Height = System.Convert.ToInt32(image.Height * resizeRatio);
@@ -296,7 +291,7 @@ namespace Ixrilia.Imaging.Common
                 {
                     // If the image is narrower in ratio than the client area, height is the limit
                     // and the width is derived from it.
-                    if ((double)image.Width / (double)image.Height < (double)bestFitRect.Width / (double)bestFitRect.Height)
+                    if ((double)image.Width / image.Height < (double)bestFitRect.Width / bestFitRect.Height)
                     {
                         bestFitRect.Width = System.Convert.ToInt32(bestFitRect.Height * landscapeToPortraitRatio);
                     }
@@ -305,7 +300,7 @@ namespace Ixrilia.Imaging.Common
                 }
                 else
                 {
-                    if ((double)image.Height / (double)image.Width < (double)bestFitRect.Height / (double)bestFitRect.Width)
+                    if ((double)image.Height / image.Width < (double)bestFitRect.Height / bestFitRect.Width)
                     {
                         bestFitRect.Height = System.Convert.ToInt32(bestFitRect.Width * landscapeToPortraitRatio);
                     }
@@ -354,8 +349,8 @@ namespace Ixrilia.Imaging.Common
             else
             {
                 double resizeRatio =
-                    Math.Min(1d, Math.Min(((double)thumbnailRect.Width / (double)thumb.Width), 
-                    ((double)thumbnailRect.Height / (double)thumb.Height)));
+                    Math.Min(1d, Math.Min(((double)thumbnailRect.Width / thumb.Width), 
+                    ((double)thumbnailRect.Height / thumb.Height)));
 
                 thumbnailRect.Width = System.Convert.ToInt32(thumb.Width * resizeRatio);
                 thumbnailRect.Height = System.Convert.ToInt32(thumb.Height * resizeRatio);
@@ -402,13 +397,13 @@ namespace Ixrilia.Imaging.Common
             if (image.Width > image.Height)
             {
                 // landscaped
-                landscapeToPortraitRatio = (float)image.Width / (float)image.Height;
+                landscapeToPortraitRatio = (float)image.Width / image.Height;
 
                 return ImageOrientation.Landscape;
             }
             else if (image.Width < image.Height)
             {
-                landscapeToPortraitRatio = (float)image.Height / (float)image.Width;
+                landscapeToPortraitRatio = (float)image.Height / image.Width;
                 return ImageOrientation.Portrait;
             }
             else

@@ -30,7 +30,6 @@ namespace Ixrilia.Imaging.ImageProcessors
 
             g.DrawImage(imgToResize, 0, 0, resizedWidth, resizedHeight);
             g.Dispose();
-            g = null;
 
             // Metadata is copied only on request; otherwise the result carries none from the
             // source.

@@ -60,11 +60,8 @@ namespace Ixrilia.Imaging.WaterMarks
             // Get drawing point
             PointF drawPoint = CalculateDrawingPoint(sourceImage, position, font.GetHeight(grPhoto));
 
-            PointF drawPoint2 = new PointF(drawPoint.X + 2.0F, drawPoint.Y + 2.0F);
-
-            // X comes from the original point but Y from the point shifted by 2, so the text
-            // origin sits 2 pixels lower than the calculated point.
-            grPhoto.TranslateTransform(drawPoint.X, drawPoint2.Y);
+            // The text origin sits 2 pixels lower than the calculated point.
+            grPhoto.TranslateTransform(drawPoint.X, drawPoint.Y + 2.0F);
 
             float angle;
 
@@ -76,7 +73,7 @@ namespace Ixrilia.Imaging.WaterMarks
 
                 // The rotation is negative so the text runs from bottom left up to top right along
                 // the diagonal.
-                grPhoto.RotateTransform(-(angle));
+                grPhoto.RotateTransform(-angle);
             }
 
 
@@ -92,7 +89,6 @@ namespace Ixrilia.Imaging.WaterMarks
             grPhoto.DrawString(watermarkText, font, semiTransBrush, 0, 0);
 
             grPhoto.Dispose();
-            grPhoto = null;
             blackBrush.Dispose();
             semiTransBrush.Dispose();
             if (font != sourceFont)

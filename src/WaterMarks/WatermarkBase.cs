@@ -171,13 +171,13 @@ namespace Ixrilia.Imaging.WaterMarks
             {
                 // Places the mark along the diagonal from the bottom-left corner. With a 4000 x
                 // 3000 image the diagonal is 5000 and the ratio 0.5 gives markingLength 1250.
-                float diagonalLength = (float)Math.Sqrt(Math.Pow((double)imageWidth, 2) + Math.Pow((double)imageHeight, 2));
+                float diagonalLength = (float)Math.Sqrt(Math.Pow(imageWidth, 2) + Math.Pow(imageHeight, 2));
                 float markingLength = (float)(diagonalLength - diagonalLength / 2 - diagonalLength * _portraitMarkingRatio / 2);
-                float heightWidthRatio = (float)imageHeight / (float)imageWidth;
+                float heightWidthRatio = (float)imageHeight / imageWidth;
 
                 // heightWidthRatio is 0.75 here, so X is 1000 and Y = 3000 - 0.75 * 1000 = 2250,
                 // 1250 along the diagonal.
-                point.X = (float)Math.Sqrt(Math.Pow((double)markingLength, 2) / (1 + heightWidthRatio * heightWidthRatio));
+                point.X = (float)Math.Sqrt(Math.Pow(markingLength, 2) / (1 + heightWidthRatio * heightWidthRatio));
                 point.Y = imageHeight - heightWidthRatio * point.X;
             }
 

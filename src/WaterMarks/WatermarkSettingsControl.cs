@@ -571,7 +571,7 @@ namespace Ixrilia.Imaging.WaterMarks
                 WatermarkPosition position = textWatermarkPreset.Position;
                 Font font = textWatermarkPreset.WatermarkFont;
 
-                TextWaterMark waterMark = new TextWaterMark((Double)textWatermarkPreset.PortraitWatermarkRatio, (Double)textWatermarkPreset.LandscapeWatermarkRatio, (Double)textWatermarkPreset.HorizontalMarginRatio, (Double)textWatermarkPreset.VerticalMarginRatio) { OpacityLevel = textWatermarkPreset.OpacityLevel };
+                TextWaterMark waterMark = new TextWaterMark(textWatermarkPreset.PortraitWatermarkRatio, textWatermarkPreset.LandscapeWatermarkRatio, textWatermarkPreset.HorizontalMarginRatio, textWatermarkPreset.VerticalMarginRatio) { OpacityLevel = textWatermarkPreset.OpacityLevel };
                 waterMark.WaterMarkImage(image, watermarkText, font, textWatermarkPreset.WatermarkColor, position);
             }
 

@@ -198,7 +198,6 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
                 dirArray.RemoveAt(0);
             }
 
-            DirectoryInfo rootDirInfo = rootNode.Tag as DirectoryInfo;
             TreeNode currentNode = rootNode;
 
             foreach (DirectoryInfo item in dirArray)

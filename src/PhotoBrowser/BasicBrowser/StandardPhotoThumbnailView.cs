@@ -106,12 +106,11 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
             ListViewItem listItem;
             IxriliaImage cimage;
 
-            foreach (Object obj in this.Items)
+            foreach (ListViewItem item in this.Items)
             {
-                listItem = (ListViewItem)obj;
-                System.Diagnostics.Debug.WriteLine(listItem.Text);
+                System.Diagnostics.Debug.WriteLine(item.Text);
 
-                cimage = listItem.Tag as IxriliaImage;               
+                cimage = item.Tag as IxriliaImage;               
                 cimage.Dispose();
             }
 
@@ -182,7 +181,6 @@ namespace Ixrilia.Imaging.PhotoBrowser.BasicBrowser
             {
                 cimage = item.Tag as IxriliaImage;
                 cimage.Dispose();
-                cimage = null;
                 item.Tag = null;
             }
         }

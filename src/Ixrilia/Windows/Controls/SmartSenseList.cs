@@ -303,7 +303,7 @@ namespace Ixrilia.Windows.Controls
             if (text.Length != 1)
                 throw new Exception("Invalid string length provided!");
 
-            return IsValidSmartSenseKey(text.ToCharArray()[0]);
+            return IsValidSmartSenseKey(text[0]);
         }
 
         #region KeyDown event handlers
