@@ -25,18 +25,18 @@ namespace Ixrilia.Imaging.PluginsProvider
             _smartSense = new SmartSense();
             _smartSense.RegisterSmartSenseControl(_customTxt);
 
-            _smartSense.SmartSenseListRequested += new EventHandler<Ixrilia.Windows.Controls.SmartSenseEventArgs>(SmartSense_IntellisenseOpening);
+            _smartSense.SmartSenseListRequested += new EventHandler<Ixrilia.Windows.Controls.SmartSenseEventArgs>(SmartSense_SmartSenseListRequested);
         }
 
         /// <summary>
         /// Fires when the suggestion list is about to open; the sender is that list, and the cast
         /// throws if another sender raises it.
         /// </summary>
-        private void SmartSense_IntellisenseOpening(object sender, Ixrilia.Windows.Controls.SmartSenseEventArgs e)
+        private void SmartSense_SmartSenseListRequested(object sender, Ixrilia.Windows.Controls.SmartSenseEventArgs e)
         {
-            Ixrilia.Windows.Controls.SmartSenseList intellisenseList = (Ixrilia.Windows.Controls.SmartSenseList)sender;
+            Ixrilia.Windows.Controls.SmartSenseList smartSenseList = (Ixrilia.Windows.Controls.SmartSenseList)sender;
 
-            ImageHelper.PopulateIntellisenseList(intellisenseList, e);
+            ImageHelper.PopulateIntellisenseList(smartSenseList, e);
         }
 
         /// <summary>
